@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class difficultyto2 : MonoBehaviour {
+
+	// Use this for initialization
+	public object vaikeus;
+
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnMouseOver()
+	{
+		// This runs on every frame the button is held, so the moves, messages and sound all repeat
+		// while the mouse button stays down.
+		if(Input.GetMouseButton(0)){
+			//liikkeet
+			var harppu = -40;
+			var position2 = GameObject.Find("hyppyri").transform.position;
+			position2.y = harppu;
+			GameObject.Find("hyppyri").transform.position = position2;			
+			var harppu2 = -48;
+			var position3 = GameObject.Find("uuteenrataan").transform.position;
+			position3.y = harppu2;
+			GameObject.Find("uuteenrataan").transform.position = position3;	
+			var harppu3 = -44.79f;
+			var position4 = GameObject.Find("uuteenrataan2").transform.position;
+			position4.y = harppu3;
+			GameObject.Find("uuteenrataan2").transform.position = position4;
+			GameObject.Find("kaasumerkki").SendMessage("vaihanopeus111");
+			
+			var harppu5 = -54;
+			var position5 = GameObject.Find("oilbarrel2").transform.position;
+			position5.y = harppu5;
+			GameObject.Find("oilbarrel2").transform.position = position5;	
+			
+			GameObject.Find("oikeemerkki").SendMessage("rengas1");
+			GameObject.Find("vasenmerkki").SendMessage("rengas1");
+					PlayerPrefs.SetInt("ratataso", 0);
+					vaikeus = 1;
+					// The difficulty level and the reset track level are saved to PlayerPrefs so
+					// that they are kept between sessions.
+					PlayerPrefs.SetInt("vaikeustaso", (int)vaikeus);		
+			audio.Play();
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class korkeudentutkija : MonoBehaviour {
+
+public void Start () {
+ 
+}
+ 
+ 
+/// <summary>
+/// Pops anything that falls below y 0 back up to y 1.
+/// </summary>
+public void Update () {
+	if(transform.position.y < 0){
+		int nly = 1 ;
+		transform.position = new Vector3(transform.position.x, nly, transform.position.z);
+	}
+}
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[System.Serializable]
+public class loadsaveen : MonoBehaviour {
+    
+    public int hiiri;
+    
+    public loadsaveen() {
+        this.hiiri = 5;
+    }
+    
+    public virtual void Start() {
+    }
+    
+    public virtual void OnMouseOver() {
+        // hiiri is reset to 5 every call, so the hiiri == 5 check always passes.
+        hiiri = 5;
+        if ((Input.GetMouseButton(0) 
+                        && (hiiri == 5))) { 
+            int uusix;
+            uusix = 544;
+            Vector3 sijainti;
+            // Moves the main camera to x = 544 while keeping its y and z.
+            sijainti = Camera.mainCamera.transform.position;
+            sijainti.x = uusix;
+            Camera.mainCamera.transform.position = sijainti;
+            hiiri = 9;
+        }
+    }
+    
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class piilotaraha111 : MonoBehaviour {
+
+public Transform palikka;
+
+public Transform raha2ylos;
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	void OnCollisionEnter (Collision collision) {
+		
+		
+		if (collision.gameObject.tag == "auto" )
+       {
+
+         // The touched item is hidden below ground, and raha2ylos is raised to y = 4.2.
+         var position = palikka.position;
+        position.y = -10;
+        palikka.position = position;
+       
+       var position2 = 4.2f;
+        raha2ylos.position = new Vector3(raha2ylos.position.x, position2, raha2ylos.position.z);
+
+
+
+	 audio.Play();
+       }
+		 
+     }
+}

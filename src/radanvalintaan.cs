@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+public class radanvalintaan : MonoBehaviour
+{
+    void Start () {
+
+	}
+	
+	void OnMouseDown() {
+	
+	
+	// Moves the camera sideways to x 93 to show the track selection, then removes the listener
+	// object if present.
+	int autonpaikka = 93;
+	
+	Vector3 autonaskellus = GameObject.Find("Main Camera").transform.position;
+ 	autonaskellus.x = autonpaikka;
+ 	GameObject.Find("Main Camera").transform.position = autonaskellus;
+ 	
+ 	if(GameObject.Find("MoreGamers Listener"))
+ 	    	Destroy(GameObject.Find("MoreGamers Listener"));
+	
+	}
+	
+	
+}

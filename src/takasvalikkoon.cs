@@ -1,0 +1,31 @@
+using UnityEngine;
+using Boo.Lang.Runtime;
+using System;
+using Boo.Lang.Compiler;
+using Boo.Lang.Compiler.TypeSystem;
+using Boo.Lang;
+
+
+[Serializable]
+public class takasvalikkoon : MonoBehaviour
+{
+	
+	public virtual void  Start()
+	{
+	}
+	
+	/// <summary>
+	/// Moves the camera to x 223 while keeping its y and z.
+	/// </summary>
+	public virtual void  OnMouseDown()
+	{
+		int ii = 223;
+		Vector3 position = GameObject.Find("Main Camera").transform.position;
+		position.x = ii;
+		GameObject.Find("Main Camera").transform.position = position;
+	}
+	
+	public virtual void  Main()
+	{
+	}
+}

@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Tutorial arrow: points the walker's arrow at the car, and once a car exists, hides the markers,
+/// shows a hint, and later removes them.
+/// </summary>
+[Serializable]
+public class tutorialnuoli : MonoBehaviour
+{
+    public float mytime;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void FixedUpdate()
+	{
+		// Read each step, but not used below.
+		int num = PlayerPrefs.GetInt("laatikkosave");
+		if (GameObject.FindGameObjectWithTag("kavelija"))
+		{
+			// Requires an object named "auto1(Clone)" whenever a walker is tagged; otherwise Find
+			// returns null and the access throws.
+			transform.LookAt(GameObject.Find("auto1(Clone)").transform.transform.position);
+		}
+		if (GameObject.FindGameObjectWithTag("auto"))
+		{
+			// Moving the markers to y = -100 hides them under the level without destroying them
+			// yet.
+			int num2 = -100;
+			Vector3 vector = GameObject.Find("nuolimaali").transform.position;
+			int num3;
+			Vector3 vector2;
+			float num4;
+			vector.y = num4 = num2;
+			GameObject.Find("nuolimaali").transform.position = vector2 = vector;
+			num3 = -100;
+			Vector3 vector3 = GameObject.Find("nuoli").transform.position;
+			float num5;
+			vector3.y = num5 = num3;
+			GameObject.Find("nuoli").transform.position = vector2 = vector3;
+			GameObject.Find("nuolitext").guiText.text = "Minimap shows missions";
+			mytime = mytime + 1;
+			// After 100 physics steps with a car present, the markers are destroyed; later frames
+			// would then fail to find them by name.
+			if (mytime > 100)
+			{
+				UnityEngine.Object.Destroy(GameObject.Find("nuolimaali").gameObject);
+				UnityEngine.Object.Destroy(GameObject.Find("nuolitext").gameObject);
+				UnityEngine.Object.Destroy(GameObject.Find("nuoli").gameObject);
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,145 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class vihollisiatutkija4 : MonoBehaviour
+{
+    public GameObject vihollinen;
+
+	public Transform target;
+
+	public int kohdenumero;
+
+	public float etaisyys1;
+
+	public Transform paikka1;
+
+	public Transform paikka2;
+
+	public Transform paikka3;
+
+	public Transform paikka4;
+
+	public Transform kohde;
+
+	public int varmistus;
+
+	/// <summary>
+	/// Unlike the other patrollers, this one always uses set 7 whatever its position.
+	/// </summary>
+	public virtual void Start()
+	{
+		if (GameObject.FindGameObjectWithTag("kavelija"))
+		{
+			target = GameObject.FindGameObjectWithTag("kavelija").transform;
+		}
+		else
+		{
+			target = GameObject.FindGameObjectWithTag("auto").transform;
+		}
+		paikka1 = GameObject.Find("paikka7a").transform;
+		paikka2 = GameObject.Find("paikka7b").transform;
+		paikka3 = GameObject.Find("paikka7c").transform;
+		paikka4 = GameObject.Find("paikka7d").transform;
+	}
+
+	public virtual void auto()
+	{
+		target = GameObject.FindGameObjectWithTag("auto").transform;
+	}
+
+	public virtual void kavelija()
+	{
+		target = GameObject.FindGameObjectWithTag("kavelija").transform;
+	}
+
+	public virtual void kohdeon1()
+	{
+		kohdenumero = 1;
+	}
+
+	public virtual void kohdeon2()
+	{
+		kohdenumero = 2;
+	}
+
+	public virtual void kohdeon3()
+	{
+		kohdenumero = 3;
+	}
+
+	public virtual void kohdeon4()
+	{
+		kohdenumero = 4;
+	}
+
+	public virtual void FixedUpdate()
+	{
+		// In range, it spawns the chaser, passes index 1 to 4 through SendMessage, and destroys
+		// itself.
+		if (Vector3.Distance(target.position, transform.position) < 270)
+		{
+			GameObject uusi = (GameObject)UnityEngine.Object.Instantiate(vihollinen, transform.position, transform.rotation);
+			if (kohdenumero == 1)
+			{
+				uusi.SendMessage("kohdeon1");
+			}
+			if (kohdenumero == 2)
+			{
+				uusi.SendMessage("kohdeon2");
+			}
+			if (kohdenumero == 3)
+			{
+				uusi.SendMessage("kohdeon3");
+			}
+			if (kohdenumero == 4)
+			{
+				uusi.SendMessage("kohdeon4");
+			}
+			UnityEngine.Object.Destroy(gameObject);
+			return;
+		}
+		if (kohdenumero == 1)
+		{
+			kohde = paikka1.transform;
+		}
+		if (kohdenumero == 2)
+		{
+			kohde = paikka2.transform;
+		}
+		if (kohdenumero == 3)
+		{
+			kohde = paikka3.transform;
+		}
+		if (kohdenumero == 4)
+		{
+			kohde = paikka4.transform;
+		}
+		// The previous step's distance decides arrival; varmistus stays 1 until it is over 50
+		// units away.
+		if (etaisyys1 < 20)
+		{
+			if (varmistus == 0)
+			{
+				varmistus = 1;
+				kohdenumero = kohdenumero + 1;
+				if (kohdenumero > 4)
+				{
+					kohdenumero = 1;
+				}
+			}
+		}
+		if (etaisyys1 > 50)
+		{
+			varmistus = 0;
+		}
+		// Throws if kohdenumero is still 0, since no waypoint has been chosen.
+		transform.LookAt(kohde.transform.position);
+		etaisyys1 = Vector3.Distance(kohde.transform.position, transform.position);
+		transform.Translate(Vector3.forward * 2.2f);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
