@@ -32,7 +32,7 @@ public class boosttutkija : MonoBehaviour
 			//Punainen
 				if (boost ==2) {
 				GameObject.Find("aani4").audio.Play();
-				((GameTimer)GameObject.Find("GUI Text2").GetComponent(typeof(GameTimer))).lisaa10s();
+				((aika)GameObject.Find("GUI Text2").GetComponent(typeof(aika))).lisaa10s();
 				}
 				//Suurempaa rahaa
 				if (boost ==3) {

@@ -21,7 +21,7 @@ public class bottiosuu : MonoBehaviour
 	void  Start (){
 		
 	}
-	public void TakeBulletHit(){
+	public void luotiosuu(){
 		health--;
 	// With the default health of 3, the third hit breaks both tires, sends hajosi and spawns poly2
 	// two units up.
@@ -43,7 +43,7 @@ public class bottiosuu : MonoBehaviour
 		nopeus = 0;
 	}
 	
-	public void SetFastSpeed(){
+	public void yli10(){
 		nopeus = 1;
 	}
 	

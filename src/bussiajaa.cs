@@ -26,7 +26,7 @@ public class bussiajaa : MonoBehaviour
 	
 	public  bussiajaa (){
 		suunta = 1;
-		// With health starting at 3, three TakeBulletHit calls break the vehicle.
+		// With health starting at 3, three luotiosuu hits break the vehicle.
 		health = 3;
 	}
 	// Use this for initialization
@@ -49,7 +49,7 @@ public class bussiajaa : MonoBehaviour
 		Destroy(GetComponent(typeof(taksi1ajaa)));
 	}
 	
-	void RemoveTaxiDriverOnHit(){
+	void luotiosuu4(){
 		Destroy(GetComponent(typeof(taksi1ajaa)));
 	}
 	
@@ -100,14 +100,14 @@ public class bussiajaa : MonoBehaviour
 		autorikki=1;
 	}
 	
-	void TargetCar(){
+	void auto(){
 	destination = GameObject.FindGameObjectWithTag("auto").transform;
 	}	
 	
 	void kavelija(){
 	destination = GameObject.FindGameObjectWithTag("kavelija").transform;
 	}
-	public void TakeBulletHit(){
+	public void luotiosuu(){
 		health--;
 		if(health < 1){
 			transform.FindChild("TireFR").SendMessage("tormaa");

@@ -20,9 +20,9 @@ public class havittaja : MonoBehaviour {
 		etaisyys2 = Vector3.Distance(GameObject.Find("paikka1b").transform.position, transform.position);
 		etaisyys3 = Vector3.Distance(GameObject.Find("paikka1c").transform.position, transform.position);
 		etaisyys4 = Vector3.Distance(GameObject.Find("paikka1d").transform.position, transform.position);
-		// Steering happens only within 1 unit of the waypoint; beyond that, suunta advances. At
+		// It eases toward the waypoint until within 1 unit; there suunta advances to the next. At
 		// exactly 1 unit, neither branch runs.
-		if(etaisyys < 1 && suunta == 0){
+		if(etaisyys > 1 && suunta == 0){
 		transform.LookAt(GameObject.Find("paikka1a").transform.position);
 		// Each frame the position moves a deltaTime*0.5 fraction of the gap; at 60 fps that is
 		// about 0.83% of it. Only x and z change, and y stays as it is.
@@ -33,10 +33,10 @@ public class havittaja : MonoBehaviour {
 		var x = Mathf.Lerp(transform.position.x, GameObject.Find("paikka1a").transform.position.x, Time.deltaTime * 0.5f);
 		var position = transform.position;
 		position.x = x;
-		transform.position = position;} else if(etaisyys > 1) {suunta = 1;}
+		transform.position = position;} else if(etaisyys < 1) {suunta = 1;}
 		// These blocks run one after another in the same frame, so a change to suunta above can
 		// trigger the next block in this Update.
-		if(etaisyys2 < 1 && suunta == 1){
+		if(etaisyys2 > 1 && suunta == 1){
 		transform.LookAt(GameObject.Find("paikka1b").transform.position);
 		var z2 = Mathf.Lerp(transform.position.z, GameObject.Find("paikka1b").transform.position.z, Time.deltaTime * 0.5f);
 		var position22 = transform.position;
@@ -45,8 +45,8 @@ public class havittaja : MonoBehaviour {
 		var x2 = Mathf.Lerp(transform.position.x, GameObject.Find("paikka1b").transform.position.x, Time.deltaTime * 0.5f);
 		var position3 = transform.position;
 		position3.x = x2;
-		transform.position = position3;} else if(etaisyys2 > 1) {suunta = 2;}
-		if(etaisyys3 < 1 && suunta == 2){
+		transform.position = position3;} else if(etaisyys2 < 1) {suunta = 2;}
+		if(etaisyys3 > 1 && suunta == 2){
 		transform.LookAt(GameObject.Find("paikka1c").transform.position);
 		var z3 = Mathf.Lerp(transform.position.z, GameObject.Find("paikka1c").transform.position.z, Time.deltaTime * 0.5f);
 		var position23 = transform.position;
@@ -55,8 +55,8 @@ public class havittaja : MonoBehaviour {
 		var x3 = Mathf.Lerp(transform.position.x, GameObject.Find("paikka1c").transform.position.x, Time.deltaTime * 0.5f);
 		var position4 = transform.position;
 		position4.x = x3;
-		transform.position = position4;} else if(etaisyys3 > 1) {suunta = 3;}
-		if(etaisyys4 < 1 && suunta == 3){
+		transform.position = position4;} else if(etaisyys3 < 1) {suunta = 3;}
+		if(etaisyys4 > 1 && suunta == 3){
 		transform.LookAt(GameObject.Find("paikka1d").transform.position);
 		var z4 = Mathf.Lerp(transform.position.z, GameObject.Find("paikka1d").transform.position.z, Time.deltaTime * 0.5f);
 		var position24 = transform.position;
@@ -65,6 +65,6 @@ public class havittaja : MonoBehaviour {
 		var x4 = Mathf.Lerp(transform.position.x, GameObject.Find("paikka1d").transform.position.x, Time.deltaTime * 0.5f);
 		var position5 = transform.position;
 		position5.x = x4;
-		transform.position = position5;} else if(etaisyys4 > 1) {suunta = 0;}
+		transform.position = position5;} else if(etaisyys4 < 1) {suunta = 0;}
 		}
 }
