@@ -238,7 +238,6 @@ public class MenuTests : Scene
 	public void J8_RecordsFile()
 	{
 		string file = Path.Combine(Application.persistentDataPath, "cardriftingrecords.txt");
-		Directory.CreateDirectory(Application.persistentDataPath);
 		File.Delete(file);
 		Host.Click(Obj("save").With<saverecord>());
 		Assert.Equal("stuff", File.ReadAllText(file));

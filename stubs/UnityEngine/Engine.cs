@@ -61,7 +61,7 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static string persistentDataPath => Host.DataPath;
+		public static string persistentDataPath => Directory.CreateDirectory(Host.DataPath).FullName;
 
 		public static void LoadLevel(int index)
 		{
