@@ -20,9 +20,9 @@ public class osoita : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// The track number chooses which targets resoita spawns.
+		// The track number chooses which targets resetoi spawns.
 		ratasave = PlayerPrefs.GetInt("ratasave");
-		
+		resetoi();
 	 }
 	 
 	 void resetoi(){
