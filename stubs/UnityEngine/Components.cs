@@ -71,12 +71,10 @@ namespace UnityEngine
 	public class Animation : Component
 	{
 		public bool isPlaying;
-		public string playing;
 
-		public bool Play(string animation)
+		public void Play(string animation)
 		{
-			playing = animation;
-			return isPlaying = true;
+			isPlaying = true;
 		}
 
 		public void Stop()
@@ -111,7 +109,6 @@ namespace UnityEngine
 
 	public enum ForceMode
 	{
-		Force = 0,
 		Impulse = 1,
 	}
 
@@ -126,7 +123,6 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public Vector3 angularVelocity;
 		public RigidbodyConstraints constraints;
-		public bool sleeping;
 
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
@@ -149,7 +145,6 @@ namespace UnityEngine
 		{
 			velocity = Vector3.zero;
 			angularVelocity = Vector3.zero;
-			sleeping = true;
 		}
 	}
 

@@ -18,7 +18,7 @@ namespace UnityEngine
 			public int depth;
 		}
 
-		public const double FixedStep = 0.02;
+		const double FixedStep = 0.02;
 
 		internal static readonly List<GameObject> scene = new List<GameObject>();
 		internal static readonly List<(Object target, double due)> removals = new List<(Object, double)>();

@@ -50,12 +50,12 @@ namespace UnityEngine
 		{
 			if (IsNull(original))
 				throw new ArgumentException("The Object you want to instantiate is null.");
-			GameObject source = original is Component c ? c.gameObject : (GameObject)original;
+			GameObject source = (GameObject)original;
 			GameObject copy = source.Copy(true, position - source.transform.position);
 			copy.name = source.name + "(Clone)";
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			return original is Component ? copy.GetComponent(original.GetType()) : copy;
+			return copy;
 		}
 
 		public static void Destroy(Object obj)
@@ -235,11 +235,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Behaviour : Component
-	{
-	}
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 		internal bool started;
 
