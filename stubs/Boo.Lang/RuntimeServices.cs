@@ -13,7 +13,7 @@ namespace Boo.Lang.Runtime
 		/// <summary>Numbers compare by value whatever their boxed type; anything else by Equals.</summary>
 		public static bool EqualityOperator(object lhs, object rhs)
 		{
-			if (lhs is IConvertible && rhs is IConvertible && IsNumber(lhs) && IsNumber(rhs))
+			if (lhs != null && rhs != null && IsNumber(lhs) && IsNumber(rhs))
 				return Convert.ToDecimal(lhs) == Convert.ToDecimal(rhs);
 			return Equals(lhs, rhs);
 		}

@@ -320,10 +320,5 @@ namespace UnityEngine
 		{
 			children.Add(child);
 		}
-
-		internal override Component CopyTo(GameObject owner)
-		{
-			throw new InvalidOperationException("a Transform is made with its object");
-		}
 	}
 }
