@@ -80,10 +80,11 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Kept in a file in persistentDataPath, written at each change; a missing key reads 0.</summary>
+	/// <summary>Kept in a file in persistentDataPath, written by Save and when the program ends; a missing key reads 0.</summary>
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, object> values;
+		static bool saveAtExit;
 
 		static string FilePath => Path.Combine(Host.DataPath, "PlayerPrefs.txt");
 
@@ -94,6 +95,9 @@ namespace UnityEngine
 				if (values != null)
 					return values;
 				values = new Dictionary<string, object>();
+				if (!saveAtExit)
+					AppDomain.CurrentDomain.ProcessExit += (sender, e) => Save();
+				saveAtExit = true;
 				if (File.Exists(FilePath))
 					foreach (string line in File.ReadAllLines(FilePath))
 					{
@@ -112,13 +116,11 @@ namespace UnityEngine
 		public static void SetInt(string key, int value)
 		{
 			Values[key] = value;
-			Save();
 		}
 
 		public static void SetFloat(string key, float value)
 		{
 			Values[key] = value;
-			Save();
 		}
 
 		public static void Save()

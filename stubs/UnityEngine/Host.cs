@@ -222,7 +222,6 @@ namespace UnityEngine
 		{
 			Collider inside = o.collider ?? o.AddComponent<Collider>();
 			Collider outside = trigger.collider ?? trigger.AddComponent<Collider>();
-			outside.isTrigger = true;
 			Send(trigger, method, inside);
 			Send(o, method, outside);
 		}
