@@ -10,9 +10,10 @@ public class lataarata3 : MonoBehaviour {
     }
     
     public virtual void OnMouseDown() {
-        // With pelitaso 1, only scene 1 loads and no prefs change.
+        // With pelitaso 1, track 1 is stored and scene 1 loads.
         if ((pelitaso == 1)) {
             Application.LoadLevel(1);
+            PlayerPrefs.SetInt("ratasave", 1);
         }
         else {
             // Other values store track 1, reset pelitaso and survival, then load scene 3.

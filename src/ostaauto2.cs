@@ -18,8 +18,8 @@ public class ostaauto2 : MonoBehaviour {
 	
 	}
 	void OnMouseOver () {
-	// rahamaara is an object, so it is converted to int; a null converts to 0, which blocks
-	// buying.
+	// rahamaara is an object, read from "rahasave" and converted to int.
+	rahamaara = PlayerPrefs.GetInt("rahasave");
 	int intrahamaara = System.Convert.ToInt32(rahamaara);
 	// More than 4999 is required; the purchase step saves ownership but takes no money.
 	if(Input.GetMouseButton(0) && intrahamaara > 4999 && ostettuauto2 == 0)

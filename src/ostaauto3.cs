@@ -37,8 +37,7 @@ public class ostaauto3 : MonoBehaviour {
 	
 	public void OnMouseOver(){ 
 		
-		// rahamaara is an object set from outside, and Convert.ToInt32 turns null into 0, so an
-		// unset value never passes the price check.
+		rahamaara = PlayerPrefs.GetInt ("rahasave");
 		int rahsa = System.Convert.ToInt32(rahamaara); // muutetaan rahaArvo (object) kokonaisluvuksi
 		
 		//Jos klikataan, rahaa riittää ja autoa ei ole vielä ostettu..

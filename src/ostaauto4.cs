@@ -36,7 +36,7 @@ public class ostaauto4 : MonoBehaviour {
 	
 	public void OnMouseOver(){ 
 		
-		// Null rahamaara converts to 0, which fails the price check below.
+		rahamaara = PlayerPrefs.GetInt ("rahasave");
 		int rahsa = System.Convert.ToInt32(rahamaara); // muutetaan rahaArvo (object) kokonaisluvuksi
 		
 		//Jos klikataan, rahaa riittää ja autoa ei ole vielä ostettu..

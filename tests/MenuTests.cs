@@ -42,7 +42,7 @@ public class MenuTests : Scene
 	[InlineData(typeof(lataarata1), null, 0, 1, 0, false)]
 	[InlineData(typeof(lataarata2), "pelitaso", 1, 1, 2, false)]
 	[InlineData(typeof(lataarata2), "pelitaso", 0, 14, 2, false)]
-	[InlineData(typeof(lataarata3), "pelitaso", 1, 1, 0, false)]
+	[InlineData(typeof(lataarata3), "pelitaso", 1, 1, 1, false)]
 	[InlineData(typeof(lataarata3), "pelitaso", 0, 3, 1, false)]
 	[InlineData(typeof(lataarata4), "ratalapisave2", 1, 1, 4, true)]
 	[InlineData(typeof(lataarata5), "ratalapisave3", 1, 1, 5, true)]

@@ -65,8 +65,8 @@ public class ShopTests : Scene
 	[Fact]
 	public void J11_CarChoice()
 	{
-		PlayerPrefs.SetInt("auto2save", 1);
 		PlayerPrefs.SetInt("auto3save", 1);
+		PlayerPrefs.SetInt("rahasave", 4999);
 		GameObject[] hinnat = { Obj("hinta2", 1, 2, 5), Obj("hinta22", 1, 2, 5), Obj("hinta222", 1, 2, 5) };
 		for (int i = 1; i <= 4; i++)
 		{
@@ -74,17 +74,27 @@ public class ShopTests : Scene
 			Nappi("ostaauto" + i);
 		}
 		Host.Frame();
-		Assert.Equal(new Vector3(1, 2, -40), hinnat[0].transform.position);
+		Assert.Equal(new Vector3(1, 2, 5), hinnat[0].transform.position);
 		Assert.Equal(new Vector3(1, 2, -40), hinnat[1].transform.position);
 		Assert.Equal(new Vector3(1, 2, 5), hinnat[2].transform.position);
 		for (int i = 1; i <= 4; i++)
 		{
 			Host.Click(GameObject.Find("ostaauto" + i));
-			int valittu = Math.Min(i, 3);
+			int valittu = i == 2 ? 1 : Math.Min(i, 3);
 			Assert.Equal(valittu, PlayerPrefs.GetInt("autotaso"));
 			for (int j = 1; j <= 4; j++)
 				Assert.Equal(j == valittu ? Color.gray : Color.white, GameObject.Find("auto" + j).renderer.material.color);
 		}
+		Assert.Equal(0, PlayerPrefs.GetInt("auto2save"));
+		Assert.False(GameObject.Find("ostaauto2").audio.isPlaying);
+
+		PlayerPrefs.SetInt("rahasave", 30000);
+		Host.Click(GameObject.Find("ostaauto2"));
+		Assert.Equal(1, PlayerPrefs.GetInt("auto2save"));
+		Assert.Equal(2, PlayerPrefs.GetInt("autotaso"));
+		Assert.Equal(Color.gray, GameObject.Find("auto2").renderer.material.color);
+		Assert.Equal(Color.white, GameObject.Find("auto1").renderer.material.color);
+		Assert.True(GameObject.Find("ostaauto2").audio.isPlaying);
 	}
 
 	[Theory]
