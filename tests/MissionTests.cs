@@ -262,15 +262,15 @@ public class MissionTests : Scene
 	{
 		Texture2D map = new Texture2D(), player = new Texture2D(), money = new Texture2D(), crate = new Texture2D();
 		Obj("kartta").AddComponent<pelaajakartalla>().karttakuva = map;
-		Obj("pelaaja").AddComponent<pelaajakartalla2>().pelaajakuva = player;
 		Obj("raha", 2600, 0, 650).AddComponent<rahakartalla>().pelaajakuva = money;
 		Obj("laatikko", 650, 0, 2600).AddComponent<laatikkokartalla>().pelaajakuva = crate;
+		Obj("pelaaja").AddComponent<pelaajakartalla2>().pelaajakuva = player;
 		Obj("auto", 1300, 0, 1300).Tagged("auto");
 		GameObject walker = Obj("kavelija(Clone)", 650, 0, 0).Tagged("kavelija");
 		Host.Frame();
 		Assert.Equal(new Host.Drawing { rect = new Rect(0, 0, 192, 256), texture = map, color = Color.white, depth = 100 }, Host.Drawn[0]);
 		At(player, 48, 194);
-		Assert.Equal(0, Host.Drawn.Find(d => d.texture == player).depth);
+		Assert.All(Host.Drawn.FindAll(d => d.texture != map), d => Assert.Equal(0, d.depth));
 		At(money, 192, 144);
 		At(crate, 48, 0);
 		walker.tag = "auto2";

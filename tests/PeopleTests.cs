@@ -63,19 +63,28 @@ public class PeopleTests : Scene
 		return (GameObject)Object.Instantiate(ammus, new Vector3(0, 0, z), Quaternion.identity);
 	}
 
+	/// <summary>Both turrets face -z, away from the player and the target; a shot's own y runs along the barrel.</summary>
 	static void Turrets(float matka)
 	{
 		GameObject luoti2 = Host.Prefab("ammus").Tagged("ammus").With<lu>();
-		Obj("Player(Clone)", matka).Tagged("Player");
+		Obj("Player(Clone)", 0, 0, matka).Tagged("Player");
 		Obj("target", 0, 0, matka);
 		GameObject tykki = Obj("tykki").With<AudioSource>();
 		tykki2 ase = tykki.AddComponent<tykki2>();
 		ase.luoti2 = luoti2;
-		ase.ampumispaikka = Host.Child(tykki, "piippu");
+		ase.ampumispaikka = Piippu(tykki);
 		GameObject kaanto = Obj("tykkikaanto").With<AudioSource>();
 		tykkikaanto ase2 = kaanto.AddComponent<tykkikaanto>();
 		ase2.luoti2 = luoti2;
-		ase2.ampumispaikka = Host.Child(kaanto, "piippu");
+		ase2.ampumispaikka = Piippu(kaanto);
+	}
+
+	static GameObject Piippu(GameObject tykki)
+	{
+		tykki.transform.eulerAngles = new Vector3(0, 180, 0);
+		GameObject piippu = Host.Child(tykki, "piippu");
+		piippu.transform.eulerAngles = new Vector3(90, 180, 0);
+		return piippu;
 	}
 
 	[Fact]
@@ -172,6 +181,10 @@ public class PeopleTests : Scene
 		follow.yli30();
 		Host.Frame();
 		Near(new Vector3(-4, 40, 14), follow.transform.position);
+
+		car.transform.Translate(0, 0, 30);
+		Host.Frame();
+		Near(new Vector3(60, 25, 40), light.transform.position);
 	}
 
 	[Fact]
@@ -220,13 +233,14 @@ public class PeopleTests : Scene
 		Assert.True(police.rigidbody.velocity.z < 0);
 		Assert.Equal(2, timer.vaikeus);
 
-		Turrets(150);
+		Turrets(100);
 		Host.Run(2.1);
-		GameObject shot = GameObject.Find("ammus(Clone)");
-		Assert.Equal(2, GameObject.FindGameObjectsWithTag("ammus").Length);
-		float y = shot.transform.position.y;
+		GameObject[] shots = GameObject.FindGameObjectsWithTag("ammus");
+		Assert.Equal(2, shots.Length);
+		Vector3[] from = { shots[0].transform.position, shots[1].transform.position };
 		Host.Frame();
-		Assert.Equal(y + 10, shot.transform.position.y, 3);
+		for (int i = 0; i < 2; i++)
+			Near(from[i] + new Vector3(0, 0, 10), shots[i].transform.position);
 	}
 
 	[Theory]

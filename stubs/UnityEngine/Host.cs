@@ -128,7 +128,11 @@ namespace UnityEngine
 				Call(script, "Update");
 			Drawn.Clear();
 			foreach (MonoBehaviour script in Scripts())
+			{
+				GUI.depth = script.guiDepth;
 				Call(script, "OnGUI");
+				script.guiDepth = GUI.depth;
+			}
 			foreach ((Object target, double due) in removals.ToArray())
 				if (due <= now + 1e-9)
 				{

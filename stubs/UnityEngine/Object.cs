@@ -238,6 +238,8 @@ namespace UnityEngine
 	public class MonoBehaviour : Component
 	{
 		internal bool started;
+		/// <summary>This script's GUI.depth, set before its OnGUI and kept after it.</summary>
+		internal int guiDepth;
 
 		public static void print(object message)
 		{
@@ -255,14 +257,22 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		internal readonly List<Transform> children = new List<Transform>();
+		internal Transform parent;
+		Vector3 positionValue;
 		Quaternion rotationValue = Quaternion.identity;
 
-		public Vector3 position;
+		/// <summary>In world terms; the children move along.</summary>
+		public Vector3 position
+		{
+			get { return positionValue; }
+			set { Move(value, rotationValue); }
+		}
 
+		/// <summary>In world terms; the children turn along, about this object's position.</summary>
 		public Quaternion rotation
 		{
 			get { return rotationValue; }
-			set { rotationValue = value.w == 0 && value.x == 0 && value.y == 0 && value.z == 0 ? Quaternion.identity : value; }
+			set { Move(positionValue, value.w == 0 && value.x == 0 && value.y == 0 && value.z == 0 ? Quaternion.identity : value); }
 		}
 
 		public Vector3 forward => rotation * Vector3.forward;
@@ -273,10 +283,11 @@ namespace UnityEngine
 			set { rotation = Quaternion.Euler(value); }
 		}
 
+		/// <summary>The turn relative to the parent.</summary>
 		public Vector3 localEulerAngles
 		{
-			get { return eulerAngles; }
-			set { eulerAngles = value; }
+			get { return parent == null ? eulerAngles : (parent.rotation.Inverse * rotation).eulerAngles; }
+			set { rotation = parent == null ? Quaternion.Euler(value) : parent.rotation * Quaternion.Euler(value); }
 		}
 
 		/// <summary>Moves in the object's own axes.</summary>
@@ -319,6 +330,16 @@ namespace UnityEngine
 		internal void Adopt(Transform child)
 		{
 			children.Add(child);
+			child.parent = this;
+		}
+
+		void Move(Vector3 newPosition, Quaternion newRotation)
+		{
+			Quaternion turn = newRotation * rotationValue.Inverse;
+			foreach (Transform child in children)
+				child.Move(newPosition + turn * (child.positionValue - positionValue), turn * child.rotationValue);
+			positionValue = newPosition;
+			rotationValue = newRotation;
 		}
 	}
 }

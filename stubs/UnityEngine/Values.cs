@@ -62,6 +62,8 @@ namespace UnityEngine
 
 		public static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
+		internal Quaternion Inverse => new Quaternion(-x, -y, -z, w);
+
 		internal static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			double half = angle * Math.PI / 360;
