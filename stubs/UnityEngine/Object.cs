@@ -51,7 +51,7 @@ namespace UnityEngine
 			if (IsNull(original))
 				throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = (GameObject)original;
-			GameObject copy = source.Copy(true, position - source.transform.position);
+			GameObject copy = source.Copy();
 			copy.name = source.name + "(Clone)";
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
@@ -162,17 +162,17 @@ namespace UnityEngine
 			return Host.scene.FindAll(o => o.tag == tag).ToArray();
 		}
 
-		internal GameObject Copy(bool toScene, Vector3 offset)
+		internal GameObject Copy()
 		{
-			GameObject copy = new GameObject(name, toScene);
+			GameObject copy = new GameObject(name);
 			copy.tag = tag;
-			copy.transform.position = transform.position + offset;
+			copy.transform.position = transform.position;
 			copy.transform.rotation = transform.rotation;
 			foreach (Component c in components)
 				if (!(c is Transform))
 					copy.components.Add(c.CopyTo(copy));
 			foreach (Transform child in transform.children)
-				copy.transform.Adopt(child.gameObject.Copy(toScene, offset).transform);
+				copy.transform.Adopt(child.gameObject.Copy().transform);
 			return copy;
 		}
 
