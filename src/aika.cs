@@ -166,6 +166,7 @@ public class aika : MonoBehaviour
 			if (varmistin == 1)
 			{
 				GameObject.Find("tahti").guiTexture.texture = tahti3;
+				vaikeus = 3;
 				GameObject[] poliisit = GameObject.FindGameObjectsWithTag("poliisi");
 				for (int i = 0; i < poliisit.Length; i++)
 				{

@@ -138,7 +138,7 @@ pos5 = GameObject.Find("ampuu").transform.position;
 armor4 = 0.2f;
 pos5.x = armor4;
 GameObject.Find("ampuu").transform.position = pos5;
-aseon = 2;
+aseon = 3;
 GameObject.Find("ampuu").SendMessage("ase3");
  gameObject.guiTexture.texture = Weapon3Texture;
 GameObject.Find("RPG").renderer.enabled = true;

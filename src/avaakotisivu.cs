@@ -7,7 +7,7 @@ public class avaakotisivu : MonoBehaviour {
 	void Start () {
 		onkopainettu = 0;
 	}
-	void OnMouseOver () {
+	void OnMouseDown () {
 		if(onkopainettu == 0)
 		{
 			Application.OpenURL("http://www.facebook.com/examplestudio");

@@ -109,7 +109,7 @@ public class bussiajaa : MonoBehaviour
 	}
 	public void luotiosuu(){
 		health--;
-		if(health < 1){
+		if(health < 1 && autorikki == 0){
 			transform.FindChild("TireFR").SendMessage("tormaa");
 			transform.FindChild("TireFL").SendMessage("tormaa");
 			gameObject.SendMessage("hajosi");

@@ -162,6 +162,7 @@ if(!GameObject.FindGameObjectWithTag("kavelija")){
 public void rahaan(){
 seuraa = 0;
 rahaannyt = 1;
+mytime = 0;
 }
 public void suljekamera1(){
 seuraa = 0;

@@ -36,14 +36,16 @@ public void OnTriggerStay(Collider collision) {
 	}
 }
 public void OnTriggerExit(Collider collision) {
-		// Leaving resets the countdown and hides the lights; the trigger is removed once a race
-		// has begun.
+	if(collision.gameObject.tag == "auto"){
+		// A car leaving resets the countdown and hides the lights; the trigger is removed once a
+		// race has begun.
 		mytime = 0;
 		Transform valot = GameObject.Find("valot").transform;
 		valot.position = new Vector3(110.5f, valot.position.y, valot.position.z);
 		GameObject.Find("valot").guiTexture.texture = kuva4;
 		if(alkoi==1){
 		Destroy (gameObject);
+	}
 	}
 }
 }

@@ -52,7 +52,7 @@ public class luotitormaa : MonoBehaviour {
                     // blood spawned.
                     collision.gameObject.SendMessage("luotiosuu");
                     collision.gameObject.rigidbody.AddExplosionForce(400, (transform.position + new Vector3(-2, 0, 0)), 200, 100);
-                    rigidbody.AddForce((collision.gameObject.transform.forward * 4000), ForceMode.Impulse);
+                    collision.gameObject.rigidbody.AddForce((collision.gameObject.transform.forward * 4000), ForceMode.Impulse);
                     scriptsAndComponents1 = (Instantiate(veri, gameObject.transform.position, gameObject.transform.rotation) as GameObject);
                 }
             }

@@ -416,6 +416,7 @@ if (health >4)
     if(health < 1)
   {
   
+  kaytossa = 0;
   
    Instantiate(savu, GameObject.FindGameObjectWithTag("auto").transform.position + new Vector3(0, 3, 0), transform.rotation);
 

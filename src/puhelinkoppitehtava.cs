@@ -29,6 +29,7 @@ public class puhelinkoppitehtava : MonoBehaviour
 	    if(collision.gameObject.tag == "auto" || collision.gameObject.tag == "kavelija")
 	    {
 	    nayttaa = 1;
+	    mytime = 0;
 	    GameObject.Find("kisateksti3").guiText.text = "Destroy minimap target";
 	 if(onjo == 0)   
 	{
@@ -79,8 +80,7 @@ public class puhelinkoppitehtava : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Counts physics steps, not seconds; the hint clears after 51 steps, but mytime is never
-	/// reset, so a later trigger's hint is cleared on the next step.
+	/// Counts physics steps, not seconds; the hint clears 51 steps after each trigger.
 	/// </summary>
 	void FixedUpdate() {
 	 if(nayttaa == 1)

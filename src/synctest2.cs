@@ -22,7 +22,7 @@ public class synctest2 : MonoBehaviour
 		float waitTime = 1.0f / goalFPS - Time.deltaTime;
 		if (waitTime > 0)
 			millisecondsToWait++;
-		else
+		else if (millisecondsToWait > 0)
 			millisecondsToWait--;
 		// The sleep is clamped between 0 and one whole frame time.
 		System.Threading.Thread.Sleep((int) Mathf.Clamp(millisecondsToWait, 0, 1.0f / goalFPS * 1000));

@@ -188,7 +188,7 @@ public class taksi1ajaa : MonoBehaviour
 	public virtual void  luotiosuu()
 	{
 		health--;
-		if (health < 1)
+		if (health < 1 && autorikki == 0)
 		{
 			transform.FindChild("TireFR").SendMessage("tormaa");
 			transform.FindChild("TireFL").SendMessage("tormaa");

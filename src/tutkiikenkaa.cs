@@ -23,12 +23,13 @@ public class tutkiikenkaa : MonoBehaviour
 	public virtual void Start()
 	{
 		maxspeed = PlayerPrefs.GetInt("maxspeedsave");
+		lastPosition = transform.position;
 	}
 
 	public virtual void FixedUpdate()
 	{
-		// Distance moved since the previous physics step; the first step measures from the origin
-		// because lastPosition starts at zero.
+		// Distance moved since the previous physics step; the first step measures from where the
+		// object started.
 		speed = (transform.position - lastPosition).magnitude;
 		lastPosition = transform.position;
 		speed2 = speed * 10;

@@ -24,7 +24,7 @@ public class tutorialnuoli : MonoBehaviour
 			// returns null and the access throws.
 			transform.LookAt(GameObject.Find("auto1(Clone)").transform.transform.position);
 		}
-		if (GameObject.FindGameObjectWithTag("auto"))
+		if (GameObject.FindGameObjectWithTag("auto") && GameObject.Find("nuolimaali"))
 		{
 			// Moving the markers to y = -100 hides them under the level without destroying them
 			// yet.
@@ -42,8 +42,8 @@ public class tutorialnuoli : MonoBehaviour
 			GameObject.Find("nuoli").transform.position = vector2 = vector3;
 			GameObject.Find("nuolitext").guiText.text = "Minimap shows missions";
 			mytime = mytime + 1;
-			// After 100 physics steps with a car present, the markers are destroyed; later frames
-			// would then fail to find them by name.
+			// After 100 physics steps with a car present, the markers are destroyed, and this part
+			// no longer runs.
 			if (mytime > 100)
 			{
 				UnityEngine.Object.Destroy(GameObject.Find("nuolimaali").gameObject);

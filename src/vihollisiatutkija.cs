@@ -114,8 +114,8 @@ public class vihollisiatutkija : MonoBehaviour
 			UnityEngine.Object.Destroy(gameObject);
 			return;
 		}
-		// With kohdenumero 0, kohde stays null and the LookAt below throws.
-		if (kohdenumero == 1)
+		// A fresh patroller's index 0 heads for the first waypoint, as index 1 does.
+		if (kohdenumero <= 1)
 		{
 			kohde = paikka1.transform;
 		}

@@ -129,7 +129,7 @@ public class vihollisiatutkija2 : MonoBehaviour
 			UnityEngine.Object.Destroy(gameObject);
 			return;
 		}
-		if (kohdenumero == 1)
+		if (kohdenumero <= 1)
 		{
 			kohde = paikka1.transform;
 		}

@@ -108,7 +108,7 @@ public class vihollisiatutkija3 : MonoBehaviour
 			UnityEngine.Object.Destroy(gameObject);
 			return;
 		}
-		if (kohdenumero == 1)
+		if (kohdenumero <= 1)
 		{
 			kohde = paikka1.transform;
 		}

@@ -99,7 +99,7 @@ public class vihollisiatutkija4 : MonoBehaviour
 			UnityEngine.Object.Destroy(gameObject);
 			return;
 		}
-		if (kohdenumero == 1)
+		if (kohdenumero <= 1)
 		{
 			kohde = paikka1.transform;
 		}
@@ -133,7 +133,6 @@ public class vihollisiatutkija4 : MonoBehaviour
 		{
 			varmistus = 0;
 		}
-		// Throws if kohdenumero is still 0, since no waypoint has been chosen.
 		transform.LookAt(kohde.transform.position);
 		etaisyys1 = Vector3.Distance(kohde.transform.position, transform.position);
 		transform.Translate(Vector3.forward * 2.2f);

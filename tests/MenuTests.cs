@@ -165,6 +165,7 @@ public class MenuTests : Scene
 		Host.Hover(button);
 		Host.Run(0.2);
 		Host.Click(button);
+		Host.Click(button);
 		Assert.Single(Host.OpenedUrls);
 	}
 

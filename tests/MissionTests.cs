@@ -106,6 +106,9 @@ public class MissionTests : Scene
 		Assert.Contains(GameObject.Find("rikollinen(Clone)").transform.position, Spots);
 		Host.Run(1.02);
 		Assert.Equal("", Text("kisateksti3"));
+		Host.Enter(walker, booth.gameObject);
+		Host.Frame();
+		Assert.Equal("Destroy minimap target", Text("kisateksti3"));
 	}
 
 	[Fact]
@@ -223,7 +226,8 @@ public class MissionTests : Scene
 		GameObject fine = Obj("sakko").With<resetoi>();
 		Obj("kavelija(Clone)").Tagged("kavelija");
 		GameObject button = Obj("startnappi", 3, 4, 5).With<startnappi>();
-		Obj("nuoli").With<tutorialnuoli>();
+		Obj("nuoli");
+		Obj("opastus").With<tutorialnuoli>();
 		Obj("rata3paikka1", 100, 0, 0);
 		Obj("rata3paikka2", 0, 0, 100);
 		GameObject maali = Obj("maali", 0, -15, 0);
@@ -268,7 +272,7 @@ public class MissionTests : Scene
 		Obj("auto", 1300, 0, 1300).Tagged("auto");
 		GameObject walker = Obj("kavelija(Clone)", 650, 0, 0).Tagged("kavelija");
 		Host.Frame();
-		Assert.Equal(new Host.Drawing { rect = new Rect(0, 0, 192, 256), texture = map, color = Color.white, depth = 100 }, Host.Drawn[0]);
+		Assert.Equal(new Host.Drawing { rect = new Rect(0, 0, 192, 192), texture = map, color = Color.white, depth = 100 }, Host.Drawn[0]);
 		At(player, 48, 194);
 		Assert.All(Host.Drawn.FindAll(d => d.texture != map), d => Assert.Equal(0, d.depth));
 		At(money, 192, 144);

@@ -170,12 +170,15 @@ public class PeopleTests : Scene
 
 		follow.yli30();
 		Assert.Equal(71.04f, follow.transform.position.y, 3);
-		follow.SendMessage("rahaan");
-		Host.Run(1);
-		Assert.InRange(follow.transform.position.x, 50, 130);
-		Assert.InRange(follow.transform.position.z, 100, 230);
-		Host.Run(1);
-		Near(new Vector3(5, 71.04f, 20), follow.transform.position);
+		for (int reward = 0; reward < 2; reward++)
+		{
+			follow.SendMessage("rahaan");
+			Host.Run(1);
+			Assert.InRange(follow.transform.position.x, 50, 130);
+			Assert.InRange(follow.transform.position.z, 100, 230);
+			Host.Run(1);
+			Near(new Vector3(5, 71.04f, 20), follow.transform.position);
+		}
 
 		follow.SendMessage("lensi");
 		follow.yli30();
