@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -68,7 +67,7 @@ public class aika : MonoBehaviour
 		rata1ennatys = PlayerPrefs.GetFloat("rata1aikasave");
 		// Missing keys read as 0, so the constructor defaults for ratataso and rata1ennatys are
 		// replaced here on every start.
-		ennatysaika.text = RuntimeServices.op_Addition("Rec: ", rata1ennatys.ToString("#.0"));
+		ennatysaika.text = "Rec: " + rata1ennatys.ToString("#.0");
 	}
 
 	public virtual void Update()
@@ -117,7 +116,7 @@ public class aika : MonoBehaviour
 	public virtual void TimerStart()
 	{
 		timeUse2 = Time.time - ellapsedTime;
-		label.text = RuntimeServices.op_Addition("Getaway Timer: ", timeUse2.ToString("#.0"));
+		label.text = "Getaway Timer: " + timeUse2.ToString("#.0");
 		// Past 15 s with vaikeus below 2 and no stage reached, the run ends: stop() records the
 		// time, vaikeus drops to 0, and every tagged police car gets ylinopeus2.
 		if (!(timeUse2 <= 15f))
@@ -263,7 +262,7 @@ public class aika : MonoBehaviour
 		vaikeus += 1;
 		ruutulipputeksti.text = string.Empty;
 		kellomuuttuja = 2;
-		ennatysaika.text = RuntimeServices.op_Addition("Rec: ", rata1ennatys.ToString("#.0"));
+		ennatysaika.text = "Rec: " + rata1ennatys.ToString("#.0");
 	}
 
 	/// <summary>
@@ -272,14 +271,14 @@ public class aika : MonoBehaviour
 	/// </summary>
 	public virtual void stop()
 	{
-		ennatysaika.text = RuntimeServices.op_Addition("Rec: ", rata1ennatys.ToString("#.0"));
+		ennatysaika.text = "Rec: " + rata1ennatys.ToString("#.0");
 		if (!(timeUse2 <= rata1ennatys))
 		{
 			ruutulipputeksti.text = "New record!";
 			((rahat)GameObject.Find("GUI Text").GetComponent(typeof(rahat))).lisaa100();
 			rata1ennatys = timeUse2;
 			PlayerPrefs.SetFloat("rata1aikasave", rata1ennatys);
-			ennatysaika.text = RuntimeServices.op_Addition("Rec: ", rata1ennatys.ToString("#.0"));
+			ennatysaika.text = "Rec: " + rata1ennatys.ToString("#.0");
 		}
 		// Clearing varmistus here makes the next run latch a new start time in Update.
 		kellomuuttuja = 1;

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -63,7 +62,7 @@ public class aika2 : MonoBehaviour
 		rata6ennatys = PlayerPrefs.GetFloat("rata6aikasave");
 		rata7ennatys = PlayerPrefs.GetFloat("rata7aikasave");
 		rata10ennatys = PlayerPrefs.GetFloat("rata10aikasave");
-		if (RuntimeServices.EqualityOperator(autotaso, 0))
+		if (Equals(autotaso, 0))
 		{
 			autotaso = 1;
 			PlayerPrefs.SetInt("autotaso", 1);

@@ -1,9 +1,5 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 using System;
-using Boo.Lang.Compiler;
-using Boo.Lang.Compiler.TypeSystem;
-using Boo.Lang;
 
 
 [Serializable]
