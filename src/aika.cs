@@ -72,8 +72,7 @@ public class aika : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// vaikeus picks the star image; any value above 2 shows the same image as 2... no, shows
-		// tahti3.
+		// vaikeus picks the star image; any value above 2 shows tahti3.
 		if (vaikeus == 0)
 		{
 			GameObject.Find("tahti").guiTexture.texture = tahti0;
@@ -119,7 +118,7 @@ public class aika : MonoBehaviour
 		label.text = "Getaway Timer: " + timeUse2.ToString("#.0");
 		// Past 15 s with vaikeus below 2 and no stage reached, the run ends: stop() records the
 		// time, vaikeus drops to 0, and every tagged police car gets ylinopeus2.
-		if (!(timeUse2 <= 15f))
+		if (timeUse2 > 15f)
 		{
 			if (varmistin == 0)
 			{
@@ -139,7 +138,7 @@ public class aika : MonoBehaviour
 		}
 		// The 30 s stage needs vaikeus of at least 2, so a run with a lower vaikeus never gets
 		// here; it ends at 15 s instead.
-		if (!(timeUse2 <= 30f))
+		if (timeUse2 > 30f)
 		{
 			if (varmistin == 0)
 			{
@@ -160,7 +159,7 @@ public class aika : MonoBehaviour
 		}
 		// The 60 s, 90 s, 120 s and 150 s stages each tell every existing police car ylinopeus,
 		// then add two more at paikka1d and paikka2d. The count grows by two per stage.
-		if (!(timeUse2 <= 60f))
+		if (timeUse2 > 60f)
 		{
 			if (varmistin == 1)
 			{
@@ -184,7 +183,7 @@ public class aika : MonoBehaviour
 				varmistin = 2;
 			}
 		}
-		if (!(timeUse2 <= 90f))
+		if (timeUse2 > 90f)
 		{
 			if (varmistin == 2)
 			{
@@ -204,7 +203,7 @@ public class aika : MonoBehaviour
 				varmistin = 3;
 			}
 		}
-		if (!(timeUse2 <= 120f))
+		if (timeUse2 > 120f)
 		{
 			if (varmistin == 3)
 			{
@@ -224,7 +223,7 @@ public class aika : MonoBehaviour
 				varmistin = 4;
 			}
 		}
-		if (!(timeUse2 <= 150f))
+		if (timeUse2 > 150f)
 		{
 			if (varmistin == 4)
 			{
@@ -272,7 +271,7 @@ public class aika : MonoBehaviour
 	public virtual void stop()
 	{
 		ennatysaika.text = "Rec: " + rata1ennatys.ToString("#.0");
-		if (!(timeUse2 <= rata1ennatys))
+		if (timeUse2 > rata1ennatys)
 		{
 			ruutulipputeksti.text = "New record!";
 			((rahat)GameObject.Find("GUI Text").GetComponent(typeof(rahat))).lisaa100();

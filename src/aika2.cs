@@ -70,129 +70,129 @@ public class aika2 : MonoBehaviour
 		// A shorter best time earns a better image. Track 1: under 8 s kuva1, under 9 s kuva2,
 		// under 11 s kuva3, and 11 s or more leaves the material unchanged. Each track has its own
 		// thresholds.
-		if (!(rata1ennatys >= 8f))
+		if (rata1ennatys < 8f)
 		{
 			GameObject.Find("vmap1").renderer.material.mainTexture = kuva1;
 		}
-		else if (!(rata1ennatys >= 9f))
+		else if (rata1ennatys < 9f)
 		{
 			GameObject.Find("vmap1").renderer.material.mainTexture = kuva2;
 		}
-		else if (!(rata1ennatys >= 11f))
+		else if (rata1ennatys < 11f)
 		{
 			GameObject.Find("vmap1").renderer.material.mainTexture = kuva3;
 		}
-		if (!(rata2ennatys >= 9f))
+		if (rata2ennatys < 9f)
 		{
 			GameObject.Find("vmap2").renderer.material.mainTexture = kuva1;
 		}
-		else if (!(rata2ennatys >= 10f))
+		else if (rata2ennatys < 10f)
 		{
 			GameObject.Find("vmap2").renderer.material.mainTexture = kuva2;
 		}
-		else if (!(rata2ennatys >= 12f))
+		else if (rata2ennatys < 12f)
 		{
 			GameObject.Find("vmap2").renderer.material.mainTexture = kuva3;
 		}
-		if (!(rata3ennatys >= 8f))
+		if (rata3ennatys < 8f)
 		{
 			GameObject.Find("vmap3").renderer.material.mainTexture = kuva1;
 		}
-		else if (!(rata3ennatys >= 9f))
+		else if (rata3ennatys < 9f)
 		{
 			GameObject.Find("vmap3").renderer.material.mainTexture = kuva2;
 		}
-		else if (!(rata3ennatys >= 11f))
+		else if (rata3ennatys < 11f)
 		{
 			GameObject.Find("vmap3").renderer.material.mainTexture = kuva3;
 		}
-		if (!(rata4ennatys >= 6f))
+		if (rata4ennatys < 6f)
 		{
 			GameObject.Find("vmap4").renderer.material.mainTexture = kuva1;
 		}
-		else if (!(rata4ennatys >= 7f))
+		else if (rata4ennatys < 7f)
 		{
 			GameObject.Find("vmap4").renderer.material.mainTexture = kuva2;
 		}
-		else if (!(rata4ennatys >= 8f))
+		else if (rata4ennatys < 8f)
 		{
 			GameObject.Find("vmap4").renderer.material.mainTexture = kuva3;
 		}
-		if (!(rata5ennatys >= 12f))
+		if (rata5ennatys < 12f)
 		{
 			GameObject.Find("vmap5").renderer.material.mainTexture = kuva1;
 		}
-		else if (!(rata5ennatys >= 13f))
+		else if (rata5ennatys < 13f)
 		{
 			GameObject.Find("vmap5").renderer.material.mainTexture = kuva2;
 		}
-		else if (!(rata5ennatys >= 15f))
+		else if (rata5ennatys < 15f)
 		{
 			GameObject.Find("vmap5").renderer.material.mainTexture = kuva3;
 		}
-		if (!(rata6ennatys >= 9f))
+		if (rata6ennatys < 9f)
 		{
 			GameObject.Find("vmap6").renderer.material.mainTexture = kuva1;
 		}
-		else if (!(rata6ennatys >= 10f))
+		else if (rata6ennatys < 10f)
 		{
 			GameObject.Find("vmap6").renderer.material.mainTexture = kuva2;
 		}
-		else if (!(rata6ennatys >= 12f))
+		else if (rata6ennatys < 12f)
 		{
 			GameObject.Find("vmap6").renderer.material.mainTexture = kuva3;
 		}
-		if (!(rata7ennatys >= 23f))
+		if (rata7ennatys < 23f)
 		{
 			GameObject.Find("vmap7").renderer.material.mainTexture = kuva1;
 		}
-		else if (!(rata7ennatys >= 25f))
+		else if (rata7ennatys < 25f)
 		{
 			GameObject.Find("vmap7").renderer.material.mainTexture = kuva2;
 		}
-		else if (!(rata7ennatys >= 30f))
+		else if (rata7ennatys < 30f)
 		{
 			GameObject.Find("vmap7").renderer.material.mainTexture = kuva3;
 		}
 		// A stored time below the track's floor, including 0 from a missing key, is replaced by
 		// 98.99 and saved. This happens after the images are chosen, so this load still picks the
 		// image from the unreplaced value.
-		if (!(rata1ennatys >= 3.1f))
+		if (rata1ennatys < 3.1f)
 		{
 			rata1ennatys = 98.99f;
 			PlayerPrefs.SetFloat("rata1aikasave", rata1ennatys);
 		}
-		if (!(rata2ennatys >= 3.3f))
+		if (rata2ennatys < 3.3f)
 		{
 			rata2ennatys = 98.99f;
 			PlayerPrefs.SetFloat("rata2aikasave", rata2ennatys);
 		}
-		if (!(rata3ennatys >= 3.3f))
+		if (rata3ennatys < 3.3f)
 		{
 			rata3ennatys = 98.99f;
 			PlayerPrefs.SetFloat("rata3aikasave", rata3ennatys);
 		}
-		if (!(rata4ennatys >= 1.3f))
+		if (rata4ennatys < 1.3f)
 		{
 			rata4ennatys = 98.99f;
 			PlayerPrefs.SetFloat("rata4aikasave", rata4ennatys);
 		}
-		if (!(rata5ennatys >= 3.3f))
+		if (rata5ennatys < 3.3f)
 		{
 			rata5ennatys = 98.99f;
 			PlayerPrefs.SetFloat("rata5aikasave", rata5ennatys);
 		}
-		if (!(rata6ennatys >= 2.3f))
+		if (rata6ennatys < 2.3f)
 		{
 			rata6ennatys = 98.99f;
 			PlayerPrefs.SetFloat("rata6aikasave", rata6ennatys);
 		}
-		if (!(rata7ennatys >= 3.3f))
+		if (rata7ennatys < 3.3f)
 		{
 			rata7ennatys = 98.99f;
 			PlayerPrefs.SetFloat("rata7aikasave", rata7ennatys);
 		}
-		if (!(rata10ennatys >= 3.3f))
+		if (rata10ennatys < 3.3f)
 		{
 			rata10ennatys = 98.99f;
 			PlayerPrefs.SetFloat("rata10aikasave", rata10ennatys);

@@ -35,7 +35,7 @@ public class aikavarmuuskopio : MonoBehaviour
 		}
 		// timeFollow steps one second each time Time.time passes it, so timeUse counts whole
 		// seconds. After a stall it catches up at most one second per fixed step.
-		if (!(timeFollow >= Time.time))
+		if (timeFollow < Time.time)
 		{
 			timeFollow += 1;
 			timeUse += 1;

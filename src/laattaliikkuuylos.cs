@@ -23,17 +23,17 @@ public class laattaliikkuuylos : MonoBehaviour {
     /// for local z to change its height.
     /// </summary>
     public virtual void Update() {
-        if ((arvo1 == 1)) {
+        if (arvo1 == 1) {
             transform.Translate(0f, 0f, (-Time.deltaTime * 21));
         }
-        if ((arvo1 == 2)) {
+        if (arvo1 == 2) {
             transform.Translate(0f, 0f, (Time.deltaTime * 21));
         }
         // Above arvo2 the direction flips to +z; below arvo3 it flips back.
-        if ((transform.position.y > arvo2)) {
+        if (transform.position.y > arvo2) {
             arvo1 = 2;
         }
-        if ((transform.position.y < arvo3)) {
+        if (transform.position.y < arvo3) {
             arvo1 = 1;
         }
     }

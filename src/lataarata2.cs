@@ -11,7 +11,7 @@ public class lataarata2 : MonoBehaviour {
     
     public virtual void OnMouseDown() {
         // Both branches store ratasave 2; pelitaso 1 picks scene 1, anything else scene 14.
-        if ((pelitaso == 1)) {
+        if (pelitaso == 1) {
             Application.LoadLevel(1);
             PlayerPrefs.SetInt("ratasave", 2);
         }

@@ -11,7 +11,7 @@ public class lataarata3 : MonoBehaviour {
     
     public virtual void OnMouseDown() {
         // With pelitaso 1, track 1 is stored and scene 1 loads.
-        if ((pelitaso == 1)) {
+        if (pelitaso == 1) {
             Application.LoadLevel(1);
             PlayerPrefs.SetInt("ratasave", 1);
         }

@@ -11,7 +11,7 @@ public class lataarata4 : MonoBehaviour {
     
     public virtual void OnMouseDown() {
         // Acts only when "ratalapisave2" is 1; ratasave is written to 4 after the load call.
-        if ((ratalapi1 == 1)) {
+        if (ratalapi1 == 1) {
             audio.Play();
             Application.LoadLevel(1);
             PlayerPrefs.SetInt("ratasave", 4);

@@ -11,7 +11,7 @@ public class lataarata5 : MonoBehaviour {
     
     public virtual void OnMouseDown() {
         // Acts only when "ratalapisave3" is 1; ratasave is set to 5.
-        if ((ratalapi1 == 1)) {
+        if (ratalapi1 == 1) {
             audio.Play();
             Application.LoadLevel(1);
             PlayerPrefs.SetInt("ratasave", 5);

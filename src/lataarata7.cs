@@ -11,7 +11,7 @@ public class lataarata7 : MonoBehaviour {
     
     public virtual void OnMouseDown() {
         // Acts only when "ratalapisave5" is 1; ratasave is set to 7.
-        if ((ratalapi1 == 1)) {
+        if (ratalapi1 == 1) {
             audio.Play();
             Application.LoadLevel(1);
             PlayerPrefs.SetInt("ratasave", 7);

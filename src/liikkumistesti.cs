@@ -12,7 +12,7 @@ public class liikkumistesti : MonoBehaviour {
     /// Rotates about Vector3.down at 111 degrees per second while vasemmalle is 1.
     /// </summary>
     public virtual void Update() {
-        if ((vasemmalle == 1)) {
+        if (vasemmalle == 1) {
             transform.Rotate(Vector3.down, (111 * Time.deltaTime));
         }
     }

@@ -11,7 +11,7 @@ public class luotilaskurimulti : MonoBehaviour {
     public virtual void Update() {
         // Counts frames, not seconds; the object is removed after 371 frames.
         mytime += 1;
-        if ((mytime > 370)) {
+        if (mytime > 370) {
             UnityEngine.Object.Destroy(gameObject);
         }
     }

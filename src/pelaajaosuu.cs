@@ -231,7 +231,6 @@ GameObject[] gosArray = GameObject.FindGameObjectsWithTag("poliisi");
 
 for (int i = 0; i < gosArray.Length; i++)
 			{
-				// What to do for each of the GameObjects in the array
 
             gosArray[i].SendMessage("ylinopeus");
 
@@ -258,7 +257,7 @@ for (int i = 0; i < gosArray.Length; i++)
 
  // A building hit costs one health point only when it is faster than 90. varmuuss stays at 1 until
  // OnCollisionExit, so one long contact costs a single point.
- if (!(collision.relativeVelocity.magnitude <= 90) && varmuuss == 0)
+ if (collision.relativeVelocity.magnitude > 90 && varmuuss == 0)
     {
 
 varmuuss = 1;
@@ -302,7 +301,6 @@ GameObject[] gosArray = GameObject.FindGameObjectsWithTag("poliisi");
 
 for (int i = 0; i < gosArray.Length; i++)
 			{
-				// What to do for each of the GameObjects in the array
 
             gosArray[i].SendMessage("ylinopeus");
 
@@ -314,7 +312,6 @@ GameObject[] gosArray2 = GameObject.FindGameObjectsWithTag("auto2");
 
 for (int i = 0; i < gosArray2.Length; i++)
 			{
-				// What to do for each of the GameObjects in the array
 
             gosArray2[i].SendMessage("pelialkoiny");
             
@@ -326,7 +323,7 @@ for (int i = 0; i < gosArray2.Length; i++)
     }
 
     
- if (!(collision.relativeVelocity.magnitude <= 90) && varmuuss == 0)
+ if (collision.relativeVelocity.magnitude > 90 && varmuuss == 0)
     {
 
 
@@ -336,8 +333,7 @@ for (int i = 0; i < gosArray2.Length; i++)
     varmuuss = 1;
 
 
-// A police or auto2 car must have TireFR and TireFL children, or FindChild finds nothing to send
-// "tormaa" to.
+// A police or auto2 car without TireFR and TireFL children makes these calls throw.
 collision.transform.FindChild("TireFR").SendMessage("tormaa");
 
 collision.transform.FindChild("TireFL").SendMessage("tormaa");
@@ -479,7 +475,6 @@ GameObject[] gosArray = GameObject.FindGameObjectsWithTag("poliisi");
 
 for (int i = 0; i < gosArray.Length; i++)
 			{
-				// What to do for each of the GameObjects in the array
 
             gosArray[i].SendMessage("ylinopeus2");
 
