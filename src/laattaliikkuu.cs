@@ -25,30 +25,24 @@ public class laattaliikkuu : MonoBehaviour {
     /// and arvo3 (lower).
     /// </summary>
     public virtual void Update() {
-        if ((arvo1 == 1)) {
+        if (arvo1 == 1) {
             transform.Translate(0f, 0f, (Time.deltaTime * 4));
         }
-        if ((arvo1 == 2)) {
+        if (arvo1 == 2) {
             transform.Translate(0f, 0f, (Time.deltaTime * -4));
         }
         // Past the upper bound, keho is turned to yaw 270 and direction flips; the check repeats
         // each frame while still beyond the bound.
-        if ((transform.position.z > arvo2)) {
-            int kulma;
-            kulma = 270;
-            Vector3 kulmat;
-            kulmat = this.keho.transform.eulerAngles;
-            kulmat.y = kulma;
+        if (transform.position.z > arvo2) {
+            Vector3 kulmat = this.keho.transform.eulerAngles;
+            kulmat.y = 270;
             this.keho.transform.eulerAngles = kulmat;
             arvo1 = 2;
         }
         // Below the lower bound, keho faces yaw 90 and motion goes forward again.
-        if ((transform.position.z < arvo3)) {
-            int kulma;
-            kulma = 90;
-            Vector3 kulmat;
-            kulmat = this.keho.transform.eulerAngles;
-            kulmat.y = kulma;
+        if (transform.position.z < arvo3) {
+            Vector3 kulmat = this.keho.transform.eulerAngles;
+            kulmat.y = 90;
             this.keho.transform.eulerAngles = kulmat;
             arvo1 = 1;
         }

@@ -27,78 +27,57 @@ public class levelia : MonoBehaviour {
     public virtual void Update() {
         // Saved every frame, so "levelsave" always holds the latest rataon.
         PlayerPrefs.SetInt("levelsave", rataon);
-        if ((rataon == 2)) {
+        if (rataon == 2) {
             // Lerp toward x - 2 with t = deltaTime * 0.1 moves about 0.2 units per second until x
             // reaches -1.
-            if ((transform.position.x > -1)) {
-                float uusix;
-                uusix = Mathf.Lerp(transform.position.x, (transform.position.x - 2), (Time.deltaTime * 0.1f));
-                Vector3 sijainti;
-                sijainti = transform.position;
-                sijainti.x = uusix;
+            if (transform.position.x > -1) {
+                Vector3 sijainti = transform.position;
+                sijainti.x = Mathf.Lerp(transform.position.x, transform.position.x - 2, Time.deltaTime * 0.1f);
                 transform.position = sijainti;
             }
         }
-        if ((rataon == 3)) {
+        if (rataon == 3) {
             // varmistin snaps x to 1 only once; it is never reset, so later levels (4, 5) slide
             // from the current x.
-            if ((varmistin == 0)) {
+            if (varmistin == 0) {
                 varmistin = 1;
-                int alkux;
-                alkux = 1;
-                Vector3 sijainti;
-                sijainti = transform.position;
-                sijainti.x = alkux;
+                Vector3 sijainti = transform.position;
+                sijainti.x = 1;
                 transform.position = sijainti;
             }
             // The texture is reapplied every frame while rataon is 3.
             transform.guiTexture.texture = levelkuva3;
-            if ((transform.position.x > -1)) {
-                float uusix;
-                uusix = Mathf.Lerp(transform.position.x, (transform.position.x - 2), (Time.deltaTime * 0.1f));
-                Vector3 sijainti;
-                sijainti = transform.position;
-                sijainti.x = uusix;
+            if (transform.position.x > -1) {
+                Vector3 sijainti = transform.position;
+                sijainti.x = Mathf.Lerp(transform.position.x, transform.position.x - 2, Time.deltaTime * 0.1f);
                 transform.position = sijainti;
             }
         }
-        if ((rataon == 4)) {
-            if ((varmistin == 0)) {
+        if (rataon == 4) {
+            if (varmistin == 0) {
                 varmistin = 1;
-                int alkux;
-                alkux = 1;
-                Vector3 sijainti;
-                sijainti = transform.position;
-                sijainti.x = alkux;
+                Vector3 sijainti = transform.position;
+                sijainti.x = 1;
                 transform.position = sijainti;
             }
             transform.guiTexture.texture = levelkuva4;
-            if ((transform.position.x > -1)) {
-                float uusix;
-                uusix = Mathf.Lerp(transform.position.x, (transform.position.x - 2), (Time.deltaTime * 0.1f));
-                Vector3 sijainti;
-                sijainti = transform.position;
-                sijainti.x = uusix;
+            if (transform.position.x > -1) {
+                Vector3 sijainti = transform.position;
+                sijainti.x = Mathf.Lerp(transform.position.x, transform.position.x - 2, Time.deltaTime * 0.1f);
                 transform.position = sijainti;
             }
         }
-        if ((rataon == 5)) {
-            if ((varmistin == 0)) {
+        if (rataon == 5) {
+            if (varmistin == 0) {
                 varmistin = 1;
-                int alkux;
-                alkux = 1;
-                Vector3 sijainti;
-                sijainti = transform.position;
-                sijainti.x = alkux;
+                Vector3 sijainti = transform.position;
+                sijainti.x = 1;
                 transform.position = sijainti;
             }
             transform.guiTexture.texture = levelkuva5;
-            if ((transform.position.x > -1)) {
-                float uusix;
-                uusix = Mathf.Lerp(transform.position.x, (transform.position.x - 2), (Time.deltaTime * 0.1f));
-                Vector3 sijainti;
-                sijainti = transform.position;
-                sijainti.x = uusix;
+            if (transform.position.x > -1) {
+                Vector3 sijainti = transform.position;
+                sijainti.x = Mathf.Lerp(transform.position.x, transform.position.x - 2, Time.deltaTime * 0.1f);
                 transform.position = sijainti;
             }
         }

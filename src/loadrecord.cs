@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 
 [System.Serializable]
@@ -23,10 +21,8 @@ public class loadrecord : MonoBehaviour {
     }
     
     public virtual void readStuffFromFile() {
-        string contents;
-        contents = null;
         // File.ReadAllText throws if the records file does not exist in persistentDataPath.
-        contents = System.IO.File.ReadAllText((Application.persistentDataPath + "/cardriftingrecords.txt"));
+        string contents = System.IO.File.ReadAllText(Application.persistentDataPath + "/cardriftingrecords.txt");
         Debug.Log(contents);
     }
     

@@ -15,14 +15,10 @@ public class loadsaveen : MonoBehaviour {
     public virtual void OnMouseOver() {
         // hiiri is reset to 5 every call, so the hiiri == 5 check always passes.
         hiiri = 5;
-        if ((Input.GetMouseButton(0) 
-                        && (hiiri == 5))) { 
-            int uusix;
-            uusix = 544;
-            Vector3 sijainti;
+        if (Input.GetMouseButton(0) && hiiri == 5) { 
             // Moves the main camera to x = 544 while keeping its y and z.
-            sijainti = Camera.mainCamera.transform.position;
-            sijainti.x = uusix;
+            Vector3 sijainti = Camera.mainCamera.transform.position;
+            sijainti.x = 544;
             Camera.mainCamera.transform.position = sijainti;
             hiiri = 9;
         }

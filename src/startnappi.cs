@@ -11,10 +11,9 @@ public class startnappi : MonoBehaviour
 	/// </summary>
 	public virtual void  Start()
 	{
-		float x = 0.5f;
 		Vector3 position = transform.position;
-		float _x_ = position.x = x;
-		Vector3 _transform_position_ = transform.position = position;
+		position.x = 0.5f;
+		transform.position = position;
 	}
 	
 	public virtual void  OnMouseDown()

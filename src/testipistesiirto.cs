@@ -34,28 +34,16 @@ public class testipistesiirto : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		// Each axis is interpolated and written back separately; the x and y steps read the
-		// position already updated on z, which gives the same result because axes are independent.
-		float num = Mathf.Lerp(transform.position.z, GameObject.Find("testipiste2").transform.position.z, 0.25f);
-		Vector3 vector = transform.position;
-		Vector3 vector2;
-		float num2;
-		Vector3 vector3;
-		float num3;
-		Vector3 vector4;
-		float num4;
-		vector.z = num4 = num;
-		transform.position = vector4 = vector;
-		num2 = Mathf.Lerp(transform.position.x, GameObject.Find("testipiste2").transform.position.x, 0.25f);
-		vector2 = transform.position;
-		float num5;
-		vector2.x = num5 = num2;
-		transform.position = vector3 = vector2;
-		num3 = Mathf.Lerp(transform.position.y, GameObject.Find("testipiste2").transform.position.y, 0.25f);
-		vector3 = transform.position;
-		float num6;
-		vector3.y = num6 = num3;
-		transform.position = vector4 = vector3;
+		// Each axis is interpolated and written back separately.
+		Vector3 sijainti = transform.position;
+		sijainti.z = Mathf.Lerp(transform.position.z, GameObject.Find("testipiste2").transform.position.z, 0.25f);
+		transform.position = sijainti;
+		sijainti = transform.position;
+		sijainti.x = Mathf.Lerp(transform.position.x, GameObject.Find("testipiste2").transform.position.x, 0.25f);
+		transform.position = sijainti;
+		sijainti = transform.position;
+		sijainti.y = Mathf.Lerp(transform.position.y, GameObject.Find("testipiste2").transform.position.y, 0.25f);
+		transform.position = sijainti;
 	}
 
 	public virtual void Main()

@@ -17,7 +17,7 @@ public class tutorialnuoli : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		// Read each step, but not used below.
-		int num = PlayerPrefs.GetInt("laatikkosave");
+		int laatikkosave = PlayerPrefs.GetInt("laatikkosave");
 		if (GameObject.FindGameObjectWithTag("kavelija"))
 		{
 			// Requires an object named "auto1(Clone)" whenever a walker is tagged; otherwise Find
@@ -28,18 +28,12 @@ public class tutorialnuoli : MonoBehaviour
 		{
 			// Moving the markers to y = -100 hides them under the level without destroying them
 			// yet.
-			int num2 = -100;
-			Vector3 vector = GameObject.Find("nuolimaali").transform.position;
-			int num3;
-			Vector3 vector2;
-			float num4;
-			vector.y = num4 = num2;
-			GameObject.Find("nuolimaali").transform.position = vector2 = vector;
-			num3 = -100;
-			Vector3 vector3 = GameObject.Find("nuoli").transform.position;
-			float num5;
-			vector3.y = num5 = num3;
-			GameObject.Find("nuoli").transform.position = vector2 = vector3;
+			Vector3 sijainti = GameObject.Find("nuolimaali").transform.position;
+			sijainti.y = -100;
+			GameObject.Find("nuolimaali").transform.position = sijainti;
+			sijainti = GameObject.Find("nuoli").transform.position;
+			sijainti.y = -100;
+			GameObject.Find("nuoli").transform.position = sijainti;
 			GameObject.Find("nuolitext").guiText.text = "Minimap shows missions";
 			mytime = mytime + 1;
 			// After 100 physics steps with a car present, the markers are destroyed, and this part
