@@ -25,9 +25,8 @@ public class alkuun : MonoBehaviour
 		if (Input.GetMouseButton(0) && hiiri == 5)
 		{
 			ohje.text = string.Empty;
-			int kameraX = 220;
 			Vector3 position = Camera.mainCamera.transform.position;
-			position.x = kameraX;
+			position.x = 220;
 			Camera.mainCamera.transform.position = position;
 			hiiri = 9;
 		}

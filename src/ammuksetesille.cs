@@ -5,27 +5,23 @@ public class ammuksetesille : MonoBehaviour {
 
 	}
 	public void OnMouseDown () {audio.Play();
-	float etaisyys;
 
 
 
 Vector3 headpos;
 // Tabs switch only by x position: aseet and muut move to 1110 and ammukset to 0.
 headpos = GameObject.Find("aseet").transform.position;
-etaisyys = 1110;
-headpos.x = etaisyys;
+headpos.x = 1110;
 GameObject.Find("aseet").transform.position = headpos;
 
 Vector3 muut;
 muut = GameObject.Find("muut").transform.position;
-etaisyys = 1110;
-muut.x = etaisyys;
+muut.x = 1110;
 GameObject.Find("muut").transform.position = muut;
 
 Vector3 ammukset;
 ammukset = GameObject.Find("ammukset").transform.position;
-etaisyys = 0;
-ammukset.x = etaisyys;
+ammukset.x = 0;
 GameObject.Find("ammukset").transform.position = ammukset;
 
 

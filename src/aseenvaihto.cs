@@ -25,17 +25,13 @@ asetaso3 = PlayerPrefs.GetInt ("moottoritaso3");
 // model is hidden.
 if (asetaso2 == 0 && asetaso3 == 0)
 {
-float mootto1;
 Vector3 pos1;
 pos1 = GameObject.Find("aseenvaihto").transform.position;
-mootto1 = 10;
-pos1.x = mootto1;
+pos1.x = 10;
 GameObject.Find("aseenvaihto").transform.position = pos1;
-float armor;
 Vector3 pos2;
 pos2 = GameObject.Find("ampuu").transform.position;
-armor = 10;
-pos2.x = armor;
+pos2.x = 10;
 GameObject.Find("ampuu").transform.position = pos2;
 GameObject.Find("RPG").renderer.enabled = false;
 GameObject.Find("RPG2").renderer.enabled = false;
@@ -48,17 +44,13 @@ GameObject.Find("ak3").renderer.enabled = false;
 // Weapon 2 wins when both are owned. Weapon 3 is chosen only while weapon 2 is not.
 if (asetaso2 == 1)
 {
-float mootto;
 Vector3 pos;
 pos = GameObject.Find("aseenvaihto").transform.position;
-mootto = 0.9f;
-pos.x = mootto;
+pos.x = 0.9f;
 GameObject.Find("aseenvaihto").transform.position = pos;
-float armor3;
 Vector3 pos3;
 pos3 = GameObject.Find("ampuu").transform.position;
-armor3 = 0.2f;
-pos3.x = armor3;
+pos3.x = 0.2f;
 GameObject.Find("ampuu").transform.position = pos3;
 aseon = 2;
 // Unity's SendMessage logs an error if nothing on ampuu handles ase2.
@@ -72,18 +64,14 @@ GameObject.Find("RPG2").renderer.enabled = false;
 else if (asetaso3 == 1 && asetaso2 == 0)
 {
 
-float mootto4;
 
 Vector3 pos4;
 pos4 = GameObject.Find("aseenvaihto").transform.position;
-mootto4 = 0.9f;
-pos4.x = mootto4;
+pos4.x = 0.9f;
 GameObject.Find("aseenvaihto").transform.position = pos4;
-float armor4;
 Vector3 pos5;
 pos5 = GameObject.Find("ampuu").transform.position;
-armor4 = 0.2f;
-pos5.x = armor4;
+pos5.x = 0.2f;
 GameObject.Find("ampuu").transform.position = pos5;
 aseon = 3;
 GameObject.Find("ampuu").SendMessage("ase3");
@@ -101,17 +89,13 @@ GameObject.Find("ak3").renderer.enabled = false;
 public void aseon2 (){
 if (asetaso2 == 1)
 {
-float mootto;
 Vector3 pos;
 pos = GameObject.Find("aseenvaihto").transform.position;
-mootto = 0.9f;
-pos.x = mootto;
+pos.x = 0.9f;
 GameObject.Find("aseenvaihto").transform.position = pos;
-float armor3;
 Vector3 pos3;
 pos3 = GameObject.Find("ampuu").transform.position;
-armor3 = 0.2f;
-pos3.x = armor3;
+pos3.x = 0.2f;
 GameObject.Find("ampuu").transform.position = pos3;
 aseon = 2;
 GameObject.Find("ampuu").SendMessage("ase2");
@@ -125,18 +109,14 @@ GameObject.Find("ak3").renderer.enabled = true;
 
 else if (asetaso3 == 1)
 {
-float mootto4;
 
 Vector3 pos4;
 pos4 = GameObject.Find("aseenvaihto").transform.position;
-mootto4 = 0.9f;
-pos4.x = mootto4;
+pos4.x = 0.9f;
 GameObject.Find("aseenvaihto").transform.position = pos4;
-float armor4;
 Vector3 pos5;
 pos5 = GameObject.Find("ampuu").transform.position;
-armor4 = 0.2f;
-pos5.x = armor4;
+pos5.x = 0.2f;
 GameObject.Find("ampuu").transform.position = pos5;
 aseon = 3;
 GameObject.Find("ampuu").SendMessage("ase3");
@@ -152,18 +132,14 @@ GameObject.Find("ak3").renderer.enabled = false;
 
 else
 {
-float mootto5;
 Vector3 pos6;
 pos6 = GameObject.Find("aseenvaihto").transform.position;
-mootto5 = 110.9f;
-pos6.x = mootto5;
+pos6.x = 110.9f;
 GameObject.Find("aseenvaihto").transform.position = pos6;
 
-float armor5;
 Vector3 pos7;
 pos7 = GameObject.Find("ampuu").transform.position;
-armor5 = 11.2f;
-pos7.x = armor5;
+pos7.x = 11.2f;
 GameObject.Find("ampuu").transform.position = pos7;
 GameObject.Find("RPG").renderer.enabled = false;
 GameObject.Find("RPG2").renderer.enabled = false;

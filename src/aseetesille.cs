@@ -10,30 +10,24 @@ public class aseetesille : MonoBehaviour {
 
 
 	public void OnMouseDown () {audio.Play();
-	float etaisyys5;
 
 
 
 Vector3 headpos2;
 // Shows aseet at x = 0 and moves muut and ammukset to 1110. The other two tab buttons turn grey.
 headpos2 = GameObject.Find("aseet").transform.position;
-etaisyys5 = 0;
-headpos2.x = etaisyys5;
+headpos2.x = 0;
 GameObject.Find("aseet").transform.position = headpos2;
 
 Vector3 headpos;
 headpos = GameObject.Find("muut").transform.position;
-float etaisyys;
-etaisyys = 1110;
-headpos.x = etaisyys;
+headpos.x = 1110;
 GameObject.Find("muut").transform.position = headpos;
 
 
 Vector3 headpos4;
 headpos4 = GameObject.Find("ammukset").transform.position;
-float etaisyys4;
-etaisyys4 = 1110;
-headpos4.x = etaisyys4;
+headpos4.x = 1110;
 GameObject.Find("ammukset").transform.position = headpos4;
 
 renderer.material.color = Color.white;

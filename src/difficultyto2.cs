@@ -19,23 +19,19 @@ public class difficultyto2 : MonoBehaviour {
 		// while the mouse button stays down.
 		if(Input.GetMouseButton(0)){
 			//liikkeet
-			var harppu = -40;
 			var position2 = GameObject.Find("hyppyri").transform.position;
-			position2.y = harppu;
+			position2.y = -40;
 			GameObject.Find("hyppyri").transform.position = position2;			
-			var harppu2 = -48;
 			var position3 = GameObject.Find("uuteenrataan").transform.position;
-			position3.y = harppu2;
+			position3.y = -48;
 			GameObject.Find("uuteenrataan").transform.position = position3;	
-			var harppu3 = -44.79f;
 			var position4 = GameObject.Find("uuteenrataan2").transform.position;
-			position4.y = harppu3;
+			position4.y = -44.79f;
 			GameObject.Find("uuteenrataan2").transform.position = position4;
 			GameObject.Find("kaasumerkki").SendMessage("vaihanopeus111");
 			
-			var harppu5 = -54;
 			var position5 = GameObject.Find("oilbarrel2").transform.position;
-			position5.y = harppu5;
+			position5.y = -54;
 			GameObject.Find("oilbarrel2").transform.position = position5;	
 			
 			GameObject.Find("oikeemerkki").SendMessage("rengas1");

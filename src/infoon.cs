@@ -14,10 +14,8 @@ public class infoon : MonoBehaviour {
 		hiiri = 5;
 		if(Input.GetMouseButton(0) && hiiri == 5){
 			//liikkeet
-			var harppu = 399;
 			var position2 = Camera.mainCamera.transform.position;
-			// The camera's x is set to 399 to move the view to the info screen; y and z are kept.
-			position2.x = harppu;
+			position2.x = 399;
 			Camera.mainCamera.transform.position = position2;
 			
 					hiiri = 9;		

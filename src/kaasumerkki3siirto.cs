@@ -20,17 +20,15 @@ public class kaasumerkki3siirto : MonoBehaviour {
 		// x = 0.71 shows the icon and x = 10.75 moves it off screen. Whenever piilossa is 1, the
 		// icon and text are not refreshed even while nitro remains.
 		if(kaasumaara > 0 && piilossa == 0){
-			var harppu = 0.71f;
 			var position = GameObject.Find("kaasumerkki3").transform.position;
-			position.x = harppu;
+			position.x = 0.71f;
 			GameObject.Find("kaasumerkki3").transform.position = position;
 			GameObject.Find("nitrotext").guiText.text = kaasumaara + "Nitros";
 		}
 		if(kaasumaara < 1){
 			GameObject.Find("nitrotext").guiText.text = "";
-			var harppu2 = 10.75f;
 			var position2 = GameObject.Find("kaasumerkki3").transform.position;
-			position2.x = harppu2;
+			position2.x = 10.75f;
 			GameObject.Find("kaasumerkki3").transform.position = position2;
 		}
 	}

@@ -12,8 +12,7 @@ public void Start () {
 /// </summary>
 public void Update () {
 	if(transform.position.y < 0){
-		int nly = 1 ;
-		transform.position = new Vector3(transform.position.x, nly, transform.position.z);
+		transform.position = new Vector3(transform.position.x, 1, transform.position.z);
 	}
 }
 }

@@ -22,8 +22,7 @@ public Transform raha2ylos;
         position.y = -10;
         palikka.position = position;
        
-       var position2 = 4.2f;
-        raha2ylos.position = new Vector3(raha2ylos.position.x, position2, raha2ylos.position.z);
+        raha2ylos.position = new Vector3(raha2ylos.position.x, 4.2f, raha2ylos.position.z);
 
 
 

@@ -22,8 +22,7 @@ public Transform raha2ylos;
         palikka.position = position;
        
        // This raises the next item to y = 9, higher than in the other pickup scripts.
-       var position2 = 9;
-        raha2ylos.position = new Vector3(raha2ylos.position.x, position2, raha2ylos.position.z);
+        raha2ylos.position = new Vector3(raha2ylos.position.x, 9, raha2ylos.position.z);
 
 
 

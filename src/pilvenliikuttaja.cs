@@ -29,8 +29,8 @@ destination = GameObject.FindGameObjectWithTag("kavelija").transform;
 }
 
 // Each step closes 0.5% of the x gap, so x trails the player slowly.
-var position3 = Mathf.Lerp(transform.position.x, destination.transform.position.x, 0.005f);
-        transform.position = new Vector3(position3, transform.position.y, transform.position.z);
+var x = Mathf.Lerp(transform.position.x, destination.transform.position.x, 0.005f);
+        transform.position = new Vector3(x, transform.position.y, transform.position.z);
 
 if(vaihtaja == 0)
 transform.Translate(0,0,.3f);

@@ -12,10 +12,9 @@ public class radanvalintaan : MonoBehaviour
 	
 	// Moves the camera sideways to x 93 to show the track selection, then removes the listener
 	// object if present.
-	int autonpaikka = 93;
 	
 	Vector3 autonaskellus = GameObject.Find("Main Camera").transform.position;
- 	autonaskellus.x = autonpaikka;
+ 	autonaskellus.x = 93;
  	GameObject.Find("Main Camera").transform.position = autonaskellus;
  	
  	if(GameObject.Find("MoreGamers Listener"))

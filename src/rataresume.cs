@@ -21,61 +21,53 @@ public class rataresume : MonoBehaviour
 	 if(ratataso == 1)
 	 {
 	 
-	    int asdfg = -60;
  	
- 	Vector3 gfdsapo = GameObject.Find("nextlevel").transform.position;
- 	gfdsapo.z = asdfg;
- 	GameObject.Find("nextlevel").transform.position = gfdsapo;
+ 	Vector3 sijainti = GameObject.Find("nextlevel").transform.position;
+ 	sijainti.z = -60;
+ 	GameObject.Find("nextlevel").transform.position = sijainti;
 	    
-	float asdfg2 = 3.3f;
  	
- 	Vector3 gfdsapo2 = GameObject.Find("hyppyri").transform.position;
- 	gfdsapo2.y = asdfg2;
- 	GameObject.Find("hyppyri").transform.position = gfdsapo2;
+ 	Vector3 sijainti2 = GameObject.Find("hyppyri").transform.position;
+ 	sijainti2.y = 3.3f;
+ 	GameObject.Find("hyppyri").transform.position = sijainti2;
 	
 	    
-	int asdfg3 = 8;
  	
- 	Vector3 gfdsapo3 = GameObject.Find("uuteenrataan").transform.position;
- 	gfdsapo3.y = asdfg3;
- 	GameObject.Find("uuteenrataan").transform.position = gfdsapo3;
+ 	Vector3 sijainti3 = GameObject.Find("uuteenrataan").transform.position;
+ 	sijainti3.y = 8;
+ 	GameObject.Find("uuteenrataan").transform.position = sijainti3;
 	 }
 	 // Level 2 applies the level 1 moves plus nextlevel2 to z -60 and uuteenrataan2 to y -0.79.
 	 if(ratataso == 2)
 	 {
 	
 	    
-	int asdfg = -60;
  	
- 	Vector3 gfdsapo = GameObject.Find("nextlevel2").transform.position;
- 	gfdsapo.z = asdfg;
- 	GameObject.Find("nextlevel2").transform.position = gfdsapo;
+ 	Vector3 sijainti = GameObject.Find("nextlevel2").transform.position;
+ 	sijainti.z = -60;
+ 	GameObject.Find("nextlevel2").transform.position = sijainti;
 	
 	    
-	float asdfg2 = -0.79f;
  	
- 	Vector3 gfdsapo2 = GameObject.Find("uuteenrataan2").transform.position;
- 	gfdsapo2.y = asdfg2;
- 	GameObject.Find("uuteenrataan2").transform.position = gfdsapo2;
+ 	Vector3 sijainti2 = GameObject.Find("uuteenrataan2").transform.position;
+ 	sijainti2.y = -0.79f;
+ 	GameObject.Find("uuteenrataan2").transform.position = sijainti2;
  	
- 	 int asdfg3 = -60;
  	
- 	Vector3 gfdsapo3 = GameObject.Find("nextlevel").transform.position;
- 	gfdsapo3.z = asdfg3;
- 	GameObject.Find("nextlevel").transform.position = gfdsapo3;
+ 	Vector3 sijainti3 = GameObject.Find("nextlevel").transform.position;
+ 	sijainti3.z = -60;
+ 	GameObject.Find("nextlevel").transform.position = sijainti3;
 	    
-	float asdfg4 = 3.3f;
  	
- 	Vector3 gfdsapo4 = GameObject.Find("hyppyri").transform.position;
- 	gfdsapo4.y = asdfg4;
- 	GameObject.Find("hyppyri").transform.position = gfdsapo4;
+ 	Vector3 sijainti4 = GameObject.Find("hyppyri").transform.position;
+ 	sijainti4.y = 3.3f;
+ 	GameObject.Find("hyppyri").transform.position = sijainti4;
 	
 	    
-	int asdfg5 = 8;
  	
- 	Vector3 gfdsapo5 = GameObject.Find("uuteenrataan").transform.position;
- 	gfdsapo5.y = asdfg5;
- 	GameObject.Find("uuteenrataan").transform.position = gfdsapo5;
+ 	Vector3 sijainti5 = GameObject.Find("uuteenrataan").transform.position;
+ 	sijainti5.y = 8;
+ 	GameObject.Find("uuteenrataan").transform.position = sijainti5;
 	 }
 	// Level 3 repeats the level 2 moves exactly; no further object is changed, and other values
 	// change nothing.
@@ -83,37 +75,32 @@ public class rataresume : MonoBehaviour
 	 {
 	
 	    
-	int asdfg = -60;
  	
- 	Vector3 gfdsapo = GameObject.Find("nextlevel2").transform.position;
- 	gfdsapo.z = asdfg;
- 	GameObject.Find("nextlevel2").transform.position = gfdsapo;
+ 	Vector3 sijainti = GameObject.Find("nextlevel2").transform.position;
+ 	sijainti.z = -60;
+ 	GameObject.Find("nextlevel2").transform.position = sijainti;
 	
 	    
-	float asdfg2 = -0.79f;
  	
- 	Vector3 gfdsapo2 = GameObject.Find("uuteenrataan2").transform.position;
- 	gfdsapo2.y = asdfg2;
- 	GameObject.Find("uuteenrataan2").transform.position = gfdsapo2;
+ 	Vector3 sijainti2 = GameObject.Find("uuteenrataan2").transform.position;
+ 	sijainti2.y = -0.79f;
+ 	GameObject.Find("uuteenrataan2").transform.position = sijainti2;
  	
- 	 int asdfg3 = -60;
  	
- 	Vector3 gfdsapo3 = GameObject.Find("nextlevel").transform.position;
- 	gfdsapo3.z = asdfg3;
- 	GameObject.Find("nextlevel").transform.position = gfdsapo3;
+ 	Vector3 sijainti3 = GameObject.Find("nextlevel").transform.position;
+ 	sijainti3.z = -60;
+ 	GameObject.Find("nextlevel").transform.position = sijainti3;
 	    
-	float asdfg4 = 3.3f;
  	
- 	Vector3 gfdsapo4 = GameObject.Find("hyppyri").transform.position;
- 	gfdsapo4.y = asdfg4;
- 	GameObject.Find("hyppyri").transform.position = gfdsapo4;
+ 	Vector3 sijainti4 = GameObject.Find("hyppyri").transform.position;
+ 	sijainti4.y = 3.3f;
+ 	GameObject.Find("hyppyri").transform.position = sijainti4;
 	
 	    
-	int asdfg5 = 8;
  	
- 	Vector3 gfdsapo5 = GameObject.Find("uuteenrataan").transform.position;
- 	gfdsapo5.y = asdfg5;
- 	GameObject.Find("uuteenrataan").transform.position = gfdsapo5;
+ 	Vector3 sijainti5 = GameObject.Find("uuteenrataan").transform.position;
+ 	sijainti5.y = 8;
+ 	GameObject.Find("uuteenrataan").transform.position = sijainti5;
 	 }
 	}
 }

@@ -21,101 +21,89 @@ public class rengasresume : MonoBehaviour
 	 if(rengastaso == 1)
 	 {
 	 
-	    int shdfg = -60;
  	
-	Vector3 shsdf = GameObject.Find("rengas1").transform.position;
-	shsdf.z = shdfg;
-	GameObject.Find("rengas1").transform.position = shsdf;
+	Vector3 sijainti = GameObject.Find("rengas1").transform.position;
+	sijainti.z = -60;
+	GameObject.Find("rengas1").transform.position = sijainti;
 	GameObject.Find("oikeemerkki").SendMessage("rengas1");
 	GameObject.Find("vasenmerkki").SendMessage("rengas1");
 	 }
 	else if(rengastaso == 2)
 	{
-	int shdfg = -60;
  	
-	Vector3 shsdf = GameObject.Find("rengas1").transform.position;
-	shsdf.z = shdfg;
-	GameObject.Find("rengas1").transform.position = shsdf;
+	Vector3 sijainti = GameObject.Find("rengas1").transform.position;
+	sijainti.z = -60;
+	GameObject.Find("rengas1").transform.position = sijainti;
 	
-	 int shdfg2 = -60;
  	
-	Vector3 shsdf2 = GameObject.Find("rengas2").transform.position;
-	shsdf2.z = shdfg2;
-	GameObject.Find("rengas2").transform.position = shsdf2;
+	Vector3 sijainti2 = GameObject.Find("rengas2").transform.position;
+	sijainti2.z = -60;
+	GameObject.Find("rengas2").transform.position = sijainti2;
 	GameObject.Find("oikeemerkki").SendMessage("rengas2");
 	GameObject.Find("vasenmerkki").SendMessage("rengas2");
 	}
 	else if(rengastaso == 3)
 	{
-	int shdfg = -60;
  	
-	Vector3 shsdf = GameObject.Find("rengas1").transform.position;
-	shsdf.z = shdfg;
-	GameObject.Find("rengas1").transform.position = shsdf;
+	Vector3 sijainti = GameObject.Find("rengas1").transform.position;
+	sijainti.z = -60;
+	GameObject.Find("rengas1").transform.position = sijainti;
 	
-	 int shdfg2 = -60;
  	
-	Vector3 shsdf2 = GameObject.Find("rengas2").transform.position;
-	shsdf2.z = shdfg2;
-	GameObject.Find("rengas2").transform.position = shsdf2;
+	Vector3 sijainti2 = GameObject.Find("rengas2").transform.position;
+	sijainti2.z = -60;
+	GameObject.Find("rengas2").transform.position = sijainti2;
 	
-	 int shdfg3 = -60;
  	
-	Vector3 shsdf3 = GameObject.Find("rengas3").transform.position;
-	shsdf3.z = shdfg3;
-	GameObject.Find("rengas3").transform.position = shsdf3;
+	Vector3 sijainti3 = GameObject.Find("rengas3").transform.position;
+	sijainti3.z = -60;
+	GameObject.Find("rengas3").transform.position = sijainti3;
 	GameObject.Find("oikeemerkki").SendMessage("rengas3");
 	GameObject.Find("vasenmerkki").SendMessage("rengas3");
 	}
 	else if(rengastaso == 4)
 	{
-	int shdfg = -60;
  	
-	Vector3 shsdf = GameObject.Find("rengas1").transform.position;
-	shsdf.z = shdfg;
-	GameObject.Find("rengas1").transform.position = shsdf;
+	Vector3 sijainti = GameObject.Find("rengas1").transform.position;
+	sijainti.z = -60;
+	GameObject.Find("rengas1").transform.position = sijainti;
 	
-	 int shdfg2 = -60;
  	
-	Vector3 shsdf2 = GameObject.Find("rengas2").transform.position;
-	shsdf2.z = shdfg2;
-	GameObject.Find("rengas2").transform.position = shsdf2;
+	Vector3 sijainti2 = GameObject.Find("rengas2").transform.position;
+	sijainti2.z = -60;
+	GameObject.Find("rengas2").transform.position = sijainti2;
 	
-	 int shdfg3 = -60;
  	
-	Vector3 shsdf3 = GameObject.Find("rengas3").transform.position;
-	shsdf3.z = shdfg3;
-	GameObject.Find("rengas3").transform.position = shsdf3;
+	Vector3 sijainti3 = GameObject.Find("rengas3").transform.position;
+	sijainti3.z = -60;
+	GameObject.Find("rengas3").transform.position = sijainti3;
 	GameObject.Find("oikeemerkki").SendMessage("rengas3");
 	GameObject.Find("vasenmerkki").SendMessage("rengas3");
 	}
 	else if(rengastaso == 5)
 	{
-	int shdfg3 = -60;
  	
-	Vector3 shsdf3 = GameObject.Find("rengas3").transform.position;
-	shsdf3.z = shdfg3;
-	GameObject.Find("rengas3").transform.position = shsdf3;
+	Vector3 sijainti3 = GameObject.Find("rengas3").transform.position;
+	sijainti3.z = -60;
+	GameObject.Find("rengas3").transform.position = sijainti3;
 	GameObject.Find("oikeemerkki").SendMessage("rengas3");
 	GameObject.Find("vasenmerkki").SendMessage("rengas3");
 	}
 	else if(rengastaso == 6)
 	{
-	int shdfg3 = -60;
  	
-	Vector3 shsdf3 = GameObject.Find("rengas3").transform.position;
-	shsdf3.z = shdfg3;
-	GameObject.Find("rengas3").transform.position = shsdf3;
+	Vector3 sijainti3 = GameObject.Find("rengas3").transform.position;
+	sijainti3.z = -60;
+	GameObject.Find("rengas3").transform.position = sijainti3;
 	GameObject.Find("oikeemerkki").SendMessage("rengas3");
 	GameObject.Find("vasenmerkki").SendMessage("rengas3");
 	}
 	else if(rengastaso == 7)
 	{
-	int shdfg3 = -60;
  	
-	Vector3 shsdf3 = GameObject.Find("rengas3").transform.position;
-	shsdf3.z = shdfg3;
-	GameObject.Find("rengas3").transform.position = shsdf3;
+	Vector3 sijainti3 = GameObject.Find("rengas3").transform.position;
+	sijainti3.z = -60;
+	GameObject.Find("rengas3").transform.position = sijainti3;
 	GameObject.Find("oikeemerkki").SendMessage("rengas3");
 	GameObject.Find("vasenmerkki").SendMessage("rengas3");
 	}

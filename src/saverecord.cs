@@ -13,7 +13,6 @@ public class saverecord : MonoBehaviour
 		/// object.
 		/// </summary>
 		void writeStuffToFile() {
- string stuff = "stuff";
- System.IO.File.WriteAllText(Application.persistentDataPath + "/cardriftingrecords.txt",stuff);
+ System.IO.File.WriteAllText(Application.persistentDataPath + "/cardriftingrecords.txt","stuff");
 		}
 }

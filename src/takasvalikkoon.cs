@@ -15,9 +15,8 @@ public class takasvalikkoon : MonoBehaviour
 	/// </summary>
 	public virtual void  OnMouseDown()
 	{
-		int ii = 223;
 		Vector3 position = GameObject.Find("Main Camera").transform.position;
-		position.x = ii;
+		position.x = 223;
 		GameObject.Find("Main Camera").transform.position = position;
 	}
 	
