@@ -11,7 +11,7 @@ public class autostanappi : MonoBehaviour
 	//instantiate kävelijä, ohjaaminen jatkuu
 	void OnMouseDown(){
 		// The walker spawns 16 units behind the car and 5 units up, facing the car's heading.
-		GameObject kavelija = (GameObject)Instantiate (pelaaja, GameObject.FindGameObjectWithTag("auto").transform.position  + GameObject.FindGameObjectWithTag("auto").transform.forward*-16 + new Vector3 (0, 5, 0), GameObject.FindGameObjectWithTag("auto").transform.rotation);
+		Instantiate (pelaaja, GameObject.FindGameObjectWithTag("auto").transform.position  + GameObject.FindGameObjectWithTag("auto").transform.forward*-16 + new Vector3 (0, 5, 0), GameObject.FindGameObjectWithTag("auto").transform.rotation);
 		GameObject.FindGameObjectWithTag("auto").SendMessage("eiautossa");
 		GameObject.FindGameObjectWithTag("auto").audio.Stop();
 		GameObject.Find("Main Camera").audio.Stop();

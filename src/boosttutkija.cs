@@ -27,7 +27,7 @@ public class boosttutkija : MonoBehaviour
 			//Sininen
 			if (boost ==1) {
 				GameObject.Find("aani5").audio.Play();
-				GameObject kentta = (GameObject)Instantiate (voimakentta,GameObject.Find("target").transform.position, GameObject.Find("target").transform.rotation);
+				Instantiate (voimakentta,GameObject.Find("target").transform.position, GameObject.Find("target").transform.rotation);
 			}
 			//Punainen
 				if (boost ==2) {
@@ -37,7 +37,7 @@ public class boosttutkija : MonoBehaviour
 				//Suurempaa rahaa
 				if (boost ==3) {
 				GameObject.Find("aani3").audio.Play();
-				GameObject raha = (GameObject)Instantiate (tehtavaraha, rahasijainti.transform.position + new Vector3(0,6,0), tehtavaraha.transform.rotation);
+				Instantiate (tehtavaraha, rahasijainti.transform.position + new Vector3(0,6,0), tehtavaraha.transform.rotation);
 				//Jos video ei ole kerran nähty, laitetaan se esille nauhana
 				if(videonaytetty == 0){
 				// The flag is stored in PlayerPrefs, so the video is shown only once across

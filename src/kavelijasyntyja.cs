@@ -21,7 +21,7 @@ mytime +=1.0f;
 		if(mytime > 60){
 		luku--;
 		mytime = 0;
-	GameObject clone_3 = (GameObject)Instantiate (uusipoliisi, transform.position + new Vector3(0, 0, 0 ), transform.rotation);
+	Instantiate (uusipoliisi, transform.position + new Vector3(0, 0, 0 ), transform.rotation);
 	}
 	}
 }

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Package pickup: the first pickup ever, stored in PlayerPrefs, spawns a goal at one of nine fixed
-/// spots.
+/// Package pickup: while "laatikkosave" is 0, a pickup sets it to 1 and spawns a goal at one of nine
+/// fixed spots.
 /// </summary>
 public class laatikko : MonoBehaviour {
 public Texture kuva1;
@@ -25,36 +25,35 @@ public void OnTriggerEnter(Collider myTrigger) {
 		// The int Range upper bound is exclusive, giving 1 to 9, so the else branch is spot 9.
 		randomnumero = Random.Range(1, 10);
 		if(randomnumero == 1){
-			GameObject clone3 = (GameObject)Instantiate (laatikonmaali, new Vector3(-44f,0.5f,979f), transform.rotation);
+			Instantiate (laatikonmaali, new Vector3(-44f,0.5f,979f), transform.rotation);
 		}
 		else if(randomnumero == 2){
-			GameObject clone4 = (GameObject)Instantiate (laatikonmaali, new Vector3(-75f,0.5f,1572f), transform.rotation);
+			Instantiate (laatikonmaali, new Vector3(-75f,0.5f,1572f), transform.rotation);
 		}
 		else if(randomnumero == 3){
-			GameObject clone2 = (GameObject)Instantiate (laatikonmaali, new Vector3(291f,0.5f,1944f), transform.rotation);
+			Instantiate (laatikonmaali, new Vector3(291f,0.5f,1944f), transform.rotation);
 		}
 		else if(randomnumero == 4){
-			GameObject clone5 = (GameObject)Instantiate (laatikonmaali, new Vector3(971f,0.5f,1949f), transform.rotation);
+			Instantiate (laatikonmaali, new Vector3(971f,0.5f,1949f), transform.rotation);
 		}
 		else if(randomnumero == 5){
-			GameObject clone6 = (GameObject)Instantiate (laatikonmaali, new Vector3(866f,0.5f,753f), transform.rotation);
+			Instantiate (laatikonmaali, new Vector3(866f,0.5f,753f), transform.rotation);
 		}
 		else if(randomnumero == 6){
-			GameObject clone7 = (GameObject)Instantiate (laatikonmaali, new Vector3(1341f,0.5f,762f), transform.rotation);
+			Instantiate (laatikonmaali, new Vector3(1341f,0.5f,762f), transform.rotation);
 		}
 		else if(randomnumero == 7){
-			GameObject clone8 = (GameObject)Instantiate (laatikonmaali, new Vector3(1225f,0.5f,1052f), transform.rotation);
+			Instantiate (laatikonmaali, new Vector3(1225f,0.5f,1052f), transform.rotation);
 		}
 		else if(randomnumero == 8){
-			GameObject clone9 = (GameObject)Instantiate (laatikonmaali, new Vector3(1983f,0.5f,1682f), transform.rotation);
+			Instantiate (laatikonmaali, new Vector3(1983f,0.5f,1682f), transform.rotation);
 		}
 		else{
-			GameObject clone10 = (GameObject)Instantiate (laatikonmaali, new Vector3(1872f,0.5f,1080f), transform.rotation);
+			Instantiate (laatikonmaali, new Vector3(1872f,0.5f,1080f), transform.rotation);
 		}
 		// Dropped to y -100 so it cannot trigger again while the message stays for 51 fixed steps
 		// before removal.
-		int upy = -100;
-		transform.position = new Vector3(transform.position.x, upy, transform.position.z);
+		transform.position = new Vector3(transform.position.x, -100, transform.position.z);
 	}
 	}
 }

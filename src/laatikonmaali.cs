@@ -19,10 +19,9 @@ public class laatikonmaali : MonoBehaviour {
     /// so one pickup pays once per flag set.
     /// </summary>
     public virtual void OnTriggerEnter(Collider myTrigger) {
-        if ((myTrigger.gameObject.tag == "auto")) {
-            int laatikkosave = 0;
-            laatikkosave = PlayerPrefs.GetInt("laatikkosave");
-            if ((laatikkosave == 1)) {
+        if (myTrigger.gameObject.tag == "auto") {
+            int laatikkosave = PlayerPrefs.GetInt("laatikkosave");
+            if (laatikkosave == 1) {
                 // Re-reads the saved count instead of the value cached in Start, so pickups
                 // elsewhere since Start are not lost.
                 laatikot = PlayerPrefs.GetInt("laatikkoennatyssave");
@@ -35,32 +34,30 @@ public class laatikonmaali : MonoBehaviour {
                 (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                 // Two lisaa50 calls are the base reward; each upgrade level adds one more, up to
                 // four extra at levels 4 and 5 (level 5 pays the same as level 4).
-                if ((labrataso == 1)) {
+                if (labrataso == 1) {
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                 }
-                if ((labrataso == 2)) {
-                    (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
-                    (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
-                }
-                if ((labrataso == 3)) {
-                    (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
+                if (labrataso == 2) {
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                 }
-                if ((labrataso == 4)) {
-                    (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
+                if (labrataso == 3) {
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                 }
-                if ((labrataso == 5)) {
+                if (labrataso == 4) {
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                     (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
                 }
-                // Destroyed only after paying, and only when the flag was 1; otherwise the crate
-                // stays in the scene.
+                if (labrataso == 5) {
+                    (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
+                    (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
+                    (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
+                    (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa50();
+                }
                 UnityEngine.Object.Destroy(gameObject);
             }
         }

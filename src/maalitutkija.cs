@@ -13,15 +13,13 @@ public class maalitutkija : MonoBehaviour {
     }
     
     public virtual void OnTriggerEnter(Collider collision) {
-        GameObject scriptsAndComponents1;
-        GameObject scriptsAndComponents;
         // The player car reaching the line wins 500, removes the rival and respawns auto1 at
         // "syntyy".
-        if ((collision.gameObject.tag == "auto")) {
+        if (collision.gameObject.tag == "auto") {
             GameObject.Find("aani7").audio.Play();
             (GameObject.Find("GUI Text").GetComponent(typeof(rahat)) as rahat).lisaa500();
             UnityEngine.Object.Destroy(GameObject.Find("kisaauto").gameObject);
-            scriptsAndComponents1 = (Instantiate(auto1, GameObject.Find("syntyy").transform.position, GameObject.Find("syntyy").transform.rotation) as GameObject);
+            Instantiate(auto1, GameObject.Find("syntyy").transform.position, GameObject.Find("syntyy").transform.rotation);
             GameObject.Find("maali").SendMessage("kisaloppuu");
             GameObject.Find("kisateksti").guiText.text = "You won";
             nayttaa = 1;
@@ -29,9 +27,9 @@ public class maalitutkija : MonoBehaviour {
             transform.position = new Vector3(transform.position.x, -100, transform.position.z);
         }
         // The rival arriving first ends the race as a loss with no payout.
-        if ((collision.gameObject.tag == "kisaauto")) {
+        if (collision.gameObject.tag == "kisaauto") {
             UnityEngine.Object.Destroy(GameObject.Find("kisaauto").gameObject);
-            scriptsAndComponents = (Instantiate(auto1, GameObject.Find("syntyy").transform.position, GameObject.Find("syntyy").transform.rotation) as GameObject);
+            Instantiate(auto1, GameObject.Find("syntyy").transform.position, GameObject.Find("syntyy").transform.rotation);
             GameObject.Find("maali").SendMessage("kisaloppuu");
             transform.position = new Vector3(transform.position.x, -100, transform.position.z);
             GameObject.Find("kisateksti").guiText.text = "You lost";
@@ -40,10 +38,10 @@ public class maalitutkija : MonoBehaviour {
     }
     
     public virtual void FixedUpdate() {
-        if ((nayttaa == 1)) {
+        if (nayttaa == 1) {
             mytime += 1;
             // The result text is cleared after 50 fixed steps, about 1 second at the default step.
-            if ((mytime > 50)) {
+            if (mytime > 50) {
                 GameObject.Find("kisateksti").guiText.text = "";
             }
         }

@@ -28,24 +28,24 @@ public class osoita : MonoBehaviour {
 	 void resetoi(){
 		// Each target spawns only when its slot is empty, so repeated calls don't duplicate it.
 		if(ratasave == 2 && kohde == null){
-		GameObject myprefabb = (GameObject)(UnityEngine.Object)Instantiate( rata1ak, GameObject.Find("rata1paikka1").transform.position, GameObject.Find("rata1paikka1").transform.rotation);
+		Instantiate( rata1ak, GameObject.Find("rata1paikka1").transform.position, GameObject.Find("rata1paikka1").transform.rotation);
 		// The spawned copy is found by its clone name, so the prefab name must stay as it is.
 		kohde = GameObject.Find("Ak-47(Clone)").transform;
 		}
 
 		if(ratasave == 3 && kohde == null){
-		GameObject myprefabb = (GameObject)(UnityEngine.Object)Instantiate( rata2paikka, GameObject.Find("rata2paikka1").transform.position, GameObject.Find("rata2paikka1").transform.rotation);
+		Instantiate( rata2paikka, GameObject.Find("rata2paikka1").transform.position, GameObject.Find("rata2paikka1").transform.rotation);
 		kohde = GameObject.Find("paikka(Clone)").transform;
 		}
 		
 		// Track 4 has two targets, track 5 three and track 7 two; tracks 1 and 6 spawn none.
 		if(ratasave == 4){
 		if(kohde == null){
-		GameObject myprefabbd = (GameObject)(UnityEngine.Object)Instantiate( rata3kannu1, GameObject.Find("rata3paikka1").transform.position, GameObject.Find("rata3paikka1").transform.rotation);
+		Instantiate( rata3kannu1, GameObject.Find("rata3paikka1").transform.position, GameObject.Find("rata3paikka1").transform.rotation);
 		kohde = GameObject.Find("kannu1(Clone)").transform;
 		}
 		if(kohde2 == null){
-		GameObject myprefabbddd = (GameObject)(UnityEngine.Object)Instantiate( rata3kannu2, GameObject.Find("rata3paikka2").transform.position, GameObject.Find("rata3paikka2").transform.rotation);
+		Instantiate( rata3kannu2, GameObject.Find("rata3paikka2").transform.position, GameObject.Find("rata3paikka2").transform.rotation);
 		kohde2 = GameObject.Find("kannu2(Clone)").transform;
 		}
 		
@@ -53,16 +53,16 @@ public class osoita : MonoBehaviour {
 		
 		if(ratasave == 5){
 		if(kohde == null){
-		GameObject myprefabb1 = (GameObject)(UnityEngine.Object)Instantiate( rata4ak, GameObject.Find("rata4paikka2").transform.position, GameObject.Find("rata4paikka2").transform.rotation);
+		Instantiate( rata4ak, GameObject.Find("rata4paikka2").transform.position, GameObject.Find("rata4paikka2").transform.rotation);
 		kohde = GameObject.Find("Ak-47(Clone)").transform;
 		}
 		if(kohde2 == null){
-		GameObject myprefabb2 = (GameObject)(UnityEngine.Object)Instantiate( rata4vz, GameObject.Find("rata4paikka1").transform.position, GameObject.Find("rata4paikka1").transform.rotation);
+		Instantiate( rata4vz, GameObject.Find("rata4paikka1").transform.position, GameObject.Find("rata4paikka1").transform.rotation);
 		kohde2 = GameObject.Find("vz(Clone)").transform;
 		}
 		
 		if(kohde3 == null){
-		GameObject myprefabb3 = (GameObject)(UnityEngine.Object)Instantiate( rata4vz2, GameObject.Find("rata4paikka3").transform.position, GameObject.Find("rata4paikka3").transform.rotation);
+		Instantiate( rata4vz2, GameObject.Find("rata4paikka3").transform.position, GameObject.Find("rata4paikka3").transform.rotation);
 		kohde3 = GameObject.Find("vz2(Clone)").transform;
 		}
 		
@@ -70,13 +70,13 @@ public class osoita : MonoBehaviour {
 		
 		if(ratasave == 7){
 		if(kohde == null){
-		GameObject myprefabb1 = (GameObject)(UnityEngine.Object)Instantiate( rata6sydan, GameObject.Find("rata6paikka1").transform.position, GameObject.Find("rata6paikka1").transform.rotation);
+		Instantiate( rata6sydan, GameObject.Find("rata6paikka1").transform.position, GameObject.Find("rata6paikka1").transform.rotation);
 		kohde = GameObject.Find("sydan(Clone)").transform;
 		}
 		
 		
 		if(kohde2 == null){
-		GameObject myprefabb2 = (GameObject)(UnityEngine.Object)Instantiate( rata6sydan2, GameObject.Find("rata6paikka2").transform.position, GameObject.Find("rata6paikka2").transform.rotation);
+		Instantiate( rata6sydan2, GameObject.Find("rata6paikka2").transform.position, GameObject.Find("rata6paikka2").transform.rotation);
 		kohde2 = GameObject.Find("sydan2(Clone)").transform;
 		}
 		

@@ -43,7 +43,7 @@ if(luku > 0)
     
      mytime = 0;
      
-     GameObject puukkomies = (GameObject) Instantiate(uusipoliisi, transform.position + new Vector3(0,0,0), transform.rotation);
+     Instantiate(uusipoliisi, transform.position + new Vector3(0,0,0), transform.rotation);
 
    
     

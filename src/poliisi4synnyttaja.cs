@@ -41,15 +41,14 @@ nayttaa = 1;
     if(GameObject.Find("killtext").transform.position.x > -2)
 	{
 	// The text eases toward x = -3. Because the rate is tiny, it takes a long while to cross -2.
-	var position2 = Mathf.Lerp(GameObject.Find("killtext").transform.position.x, -3, Time.deltaTime * .03f);
-        GameObject.Find("killtext").transform.position = new Vector3(position2, GameObject.Find("killtext").transform.position.y, GameObject.Find("killtext").transform.position.z);
+	var x = Mathf.Lerp(GameObject.Find("killtext").transform.position.x, -3, Time.deltaTime * .03f);
+        GameObject.Find("killtext").transform.position = new Vector3(x, GameObject.Find("killtext").transform.position.y, GameObject.Find("killtext").transform.position.z);
 	}
 	
 	// Once the text passes -2, it is reset to x = 2 and hidden until the next trigger.
 	if(GameObject.Find("killtext").transform.position.x < -2)
 	{
-	var position = 2;
-        GameObject.Find("killtext").transform.position = new Vector3(position, GameObject.Find("killtext").transform.position.y, GameObject.Find("killtext").transform.position.z);
+        GameObject.Find("killtext").transform.position = new Vector3(2, GameObject.Find("killtext").transform.position.y, GameObject.Find("killtext").transform.position.z);
 		
 	
 	nayttaa = 0;
@@ -71,7 +70,7 @@ nayttaa = 1;
     
      mytime = 0;
 	 
-    var puukkomies = Instantiate(uusipoliisi, transform.position + new Vector3(0,0,0), transform.rotation);
+    Instantiate(uusipoliisi, transform.position + new Vector3(0,0,0), transform.rotation);
 
    
     

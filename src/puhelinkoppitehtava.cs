@@ -34,46 +34,45 @@ public class puhelinkoppitehtava : MonoBehaviour
 	 if(onjo == 0)   
 	{
 	    audio.Stop();
-	// Random.Range with ints excludes the upper bound, so this yields 1 to 9; values 1 to 8 pick a
-	// fixed spot and 9 falls to the last branch.
+	// Random.Range with ints excludes the upper bound, so this yields 1 to 9, one spawn point each.
 	randomnumero = Random.Range(1,10);	
 	
 	if(randomnumero == 1)
 	{
 	
-	    GameObject gg = (GameObject)Instantiate(vihollinen, new Vector3(-44f, 0.5f, 979f), transform.rotation);	
+	    Instantiate(vihollinen, new Vector3(-44f, 0.5f, 979f), transform.rotation);	
 	}
 	else if(randomnumero == 2)
 	{
-	   GameObject gg = (GameObject)Instantiate(vihollinen, new Vector3(-75f, 0.5f, 1572f), transform.rotation);	
+	   Instantiate(vihollinen, new Vector3(-75f, 0.5f, 1572f), transform.rotation);	
 	}
 	else if(randomnumero == 3)
 	{
-	   GameObject gg = (GameObject)Instantiate(vihollinen, new Vector3(291f, 0.5f, 1944f), transform.rotation);	
+	   Instantiate(vihollinen, new Vector3(291f, 0.5f, 1944f), transform.rotation);	
 	}
 	else if(randomnumero == 4)
 	{
-	    GameObject gg = (GameObject)Instantiate(vihollinen, new Vector3(971f, 0.5f, 1949f), transform.rotation);	
+	    Instantiate(vihollinen, new Vector3(971f, 0.5f, 1949f), transform.rotation);	
 	}
 	else if(randomnumero == 5)
 	{
-	   GameObject gg = (GameObject)Instantiate(vihollinen, new Vector3(866f, 0.5f, 753f), transform.rotation);	
+	   Instantiate(vihollinen, new Vector3(866f, 0.5f, 753f), transform.rotation);	
 	}
 	else if(randomnumero == 6)
 	{
-	    GameObject gg = (GameObject)Instantiate(vihollinen, new Vector3(1341f, 0.5f, 762f), transform.rotation);	
+	    Instantiate(vihollinen, new Vector3(1341f, 0.5f, 762f), transform.rotation);	
 	}
 	else if(randomnumero == 7)
 	{
-	    GameObject gg = (GameObject)Instantiate(vihollinen, new Vector3(1225f, 0.5f, 1052f), transform.rotation);	
+	    Instantiate(vihollinen, new Vector3(1225f, 0.5f, 1052f), transform.rotation);	
 	}
 	else if(randomnumero == 8)
 	{
-	    GameObject gg = (GameObject)Instantiate(vihollinen, new Vector3(1983f, 0.5f, 1682f), transform.rotation);	
+	    Instantiate(vihollinen, new Vector3(1983f, 0.5f, 1682f), transform.rotation);	
 	}
 	else
 	{
-	    GameObject gg = (GameObject)Instantiate(vihollinen, new Vector3(1872f, 0.5f, 1080f), transform.rotation);	
+	    Instantiate(vihollinen, new Vector3(1872f, 0.5f, 1080f), transform.rotation);	
 	}
 	}
 	}

@@ -29,7 +29,7 @@ public class sinkotormaa : MonoBehaviour
 		if (collision.gameObject.tag == "poliisi" || collision.gameObject.tag == "auto2" || collision.gameObject.tag == "kadunmies" || collision.gameObject.tag == "rikollinen")
 		{
 			rajahdysuus = (GameObject) Instantiate(rajahys, gameObject.transform.position, gameObject.transform.rotation);
-			GameObject rajahdysuus2 = (GameObject) Instantiate(rajahysalue, gameObject.transform.position, gameObject.transform.rotation);
+			Instantiate(rajahysalue, gameObject.transform.position, gameObject.transform.rotation);
 			if (collision.gameObject.tag == "poliisi")
 			{
 				collision.gameObject.SendMessage("sinkoosuu");
@@ -61,8 +61,6 @@ public class sinkotormaa : MonoBehaviour
 			int Lpolisisuus = polisisuus.Length;
 			while (i < Lpolisisuus)
 			{
-				// Each police car gets "ylinopeus", and each "auto2" car below gets both
-				// game-start messages.
 				polisisuus[i].SendMessage("ylinopeus");
 				i += 1;
 			}

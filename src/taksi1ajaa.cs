@@ -189,7 +189,7 @@ public class taksi1ajaa : MonoBehaviour
 			transform.FindChild("TireFR").SendMessage("tormaa");
 			transform.FindChild("TireFL").SendMessage("tormaa");
 			gameObject.SendMessage("hajosi");
-			GameObject savuun = (GameObject) Instantiate(savu, transform.position + new Vector3(0, 2, 0), transform.rotation);
+			Instantiate(savu, transform.position + new Vector3(0, 2, 0), transform.rotation);
 		}
 	}
 	
@@ -242,7 +242,7 @@ public class taksi1ajaa : MonoBehaviour
 				GameObject.Find("taksisyntyja2").SendMessage("kuoli");
 				GameObject.Find("GUI Text").SendMessage("lisaa50");
 				GameObject.Find("aani10").audio.Play();
-				GameObject rajahdysuus = (GameObject) Instantiate(rajahys, transform.position + new Vector3(0, 2, 0), transform.rotation);
+				Instantiate(rajahys, transform.position + new Vector3(0, 2, 0), transform.rotation);
 				Destroy(gameObject);
 			}
 		}

@@ -26,13 +26,13 @@ public class taksisynnyttaja : MonoBehaviour
 		if (luku > 0)
 		{
 			mytime += 1;
-			// Spawns one taxi every 61 physics steps while any are queued; the timer keeps
-			// counting from zero per spawn.
+			// Spawns one taxi every 61 physics steps while any are queued; the timer restarts
+			// after each spawn.
 			if (mytime > 60)
 			{
 				luku--;
 				mytime = 0;
-				GameObject poliiisi = (GameObject) Instantiate(uusipoliisi, transform.position + new Vector3(0, 0, 0), transform.rotation);
+				Instantiate(uusipoliisi, transform.position + new Vector3(0, 0, 0), transform.rotation);
 			}
 		}
 	}

@@ -38,7 +38,7 @@ public class tykki2 : MonoBehaviour
 					{
 						mytime = 0;
 						audio.Play();
-						GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(luoti2, ampumispaikka.transform.position, ampumispaikka.transform.rotation);
+						UnityEngine.Object.Instantiate(luoti2, ampumispaikka.transform.position, ampumispaikka.transform.rotation);
 					}
 				}
 			}

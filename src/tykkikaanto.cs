@@ -33,7 +33,7 @@ public class tykkikaanto : MonoBehaviour
 			{
 				mytime = 0;
 				audio.Play();
-				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(luoti2, ampumispaikka.transform.position, ampumispaikka.transform.rotation);
+				UnityEngine.Object.Instantiate(luoti2, ampumispaikka.transform.position, ampumispaikka.transform.rotation);
 			}
 		}
 	}
