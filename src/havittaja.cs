@@ -24,8 +24,7 @@ public class havittaja : MonoBehaviour {
 		// exactly 1 unit, neither branch runs.
 		if(etaisyys > 1 && suunta == 0){
 		transform.LookAt(GameObject.Find("paikka1a").transform.position);
-		// Each frame the position moves a deltaTime*0.5 fraction of the gap; at 60 fps that is
-		// about 0.83% of it. Only x and z change, and y stays as it is.
+		// Each frame x and z move a deltaTime*0.5 fraction of the gap; y stays as it is.
 		var z = Mathf.Lerp(transform.position.z, GameObject.Find("paikka1a").transform.position.z, Time.deltaTime * 0.5f);
 		var position2 = transform.position;
 		position2.z = z;

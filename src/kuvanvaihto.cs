@@ -8,7 +8,7 @@ public class kuvanvaihto : MonoBehaviour {
 	}
 	
 	public void Update () {
-	// framesPerSecond 0 keeps showing frame 0; an empty frames array divides by zero here.
+	// framesPerSecond 0 keeps showing frame 0; an empty frames array throws here.
 	int index = (int)(Time.time * framesPerSecond % frames.Length);
 		renderer.material.mainTexture = frames[index];
 	}

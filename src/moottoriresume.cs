@@ -23,8 +23,7 @@ public class moottoriresume : MonoBehaviour {
 	// Z -60 is the depth these objects are moved to for each engine level.
 	GameObject.Find("moottori1").transform.position = new Vector3(GameObject.Find("moottori1").transform.position.x, GameObject.Find("moottori1").transform.position.y, -60);
 	
-	// Each level sends a different speed message, so the message name must match a method on
-	// kaasumerkki.
+	// Each level sends its own speed message to kaasumerkki.
 	GameObject.Find ("kaasumerkki").SendMessage("vaihanopeus111");
 	
 	GameObject.Find("newgamebutton").audio.pitch = .55f;

@@ -11,7 +11,6 @@ public class multiplayeriin : MonoBehaviour {
 		// so the write still lands.
 		Application.LoadLevel(6);
 		PlayerPrefs.SetInt("ratasave",10);
-		// The listener object is removed only when it exists.
 		if(GameObject.Find ("MoreGamers Listener")){Destroy(GameObject.Find ("MoreGamers Listener"));}
 	}
 }

@@ -37,8 +37,7 @@ public class paivitaammuksetkauppaan : MonoBehaviour {
 	
 	public void Update () {
 		
-		// Polled every frame, so purchases made by other scripts show up without any notice
-		// between them.
+		// Polled every frame, so purchases made by other scripts show up here.
 		onkoaseostettu2 = PlayerPrefs.GetInt ("onkoaseostettu2save");
 		onkoaseostettu3 = PlayerPrefs.GetInt ("onkoaseostettu3save");
 		onkoaseostettu4 = PlayerPrefs.GetInt ("onkoaseostettu4save");

@@ -12,8 +12,7 @@ public Texture2D karttakuva;
 	void OnGUI() {
 		
 		GUI.depth = 100;
-		// The label is drawn from the screen's top-left corner, with its width and height both
-		// taken as a quarter of the screen's height, as the markers are.
+		// The map is drawn at the top-left corner as a square a quarter of the screen's height wide.
 		GUI.Label (new Rect(0,0,Screen.height * 0.25f, Screen.height * 0.25f), karttakuva);
 		
 	}

@@ -31,9 +31,7 @@ public class pelaajakartalla2 : MonoBehaviour {
 	void OnGUI() {
 		
 		GUI.depth = 0;
-		// The z fraction is subtracted from the map's height, so the top of the map is the largest
-		// z. With a 1000-pixel-high screen, z = 1300 gives 0.5 and a top of 250 - (-2 + 125) =
-		// 127.
+		// The z fraction is subtracted from the map's height, so a larger z is drawn higher.
 		GUI.Label (new Rect(pelaajasijaintimaassaxprosentteina * Screen.height * 0.25f,Screen.height * 0.25f - (-2 + pelaajasijaintimaassazprosentteina * Screen.height * 0.25f), Screen.width * 0.05f, Screen.height * 0.05f), pelaajakuva);
 		
 	}	

@@ -18,8 +18,7 @@ public class pommilaskuri : MonoBehaviour {
    mytime -= 1;
    
    
-   // mytime counts physics steps, so the shown value is mytime divided by 10. The default of 500
-   // starts at "50.0".
+   // mytime counts physics steps, and the text shows it divided by 10.
    var Counter = mytime/10;
    
    GameObject.Find("rahatehtavateksti").guiText.text = Counter.ToString ("#.0") + " Time left";

@@ -10,11 +10,11 @@ public class rahalaskuri : MonoBehaviour
 	
 	void FixedUpdate() {
 	
-	// Ticks once per physics step; 500 steps shows 50.0 and the text is cleared before the object
-	// is destroyed.
+	// Counts down once per physics step and shows a tenth of mytime; below 0 the text is cleared and
+	// the object destroyed.
 	mytime -= 1f;
 	float timechecker = mytime/10;
-	 GameObject.Find("rahatehtavateksti").guiText.text = "" + (timechecker.ToString("#.0") + " Time left");
+	 GameObject.Find("rahatehtavateksti").guiText.text = timechecker.ToString("#.0") + " Time left";
 	
 	
 	if(mytime < 0)

@@ -9,7 +9,6 @@ public class rahanostoon : MonoBehaviour
 	
 	void OnMouseDown() {
 	 
-	 // Loads the scene at build index 4.
 	 Application.LoadLevel(4);
 	}
 }

@@ -29,7 +29,7 @@ public class resetoi : MonoBehaviour
 	// Distance is divided by 5 to show meters; it needs a car tagged auto with a child named
 	// Driver.
 	if(varmistus == 0)
-	GameObject.Find("voimateksti").guiText.text = "" + ("Distance to car: " + (Vector3.Distance(GameObject.FindGameObjectWithTag("auto").transform.FindChild("Driver").transform.position, GameObject.FindGameObjectWithTag("auto").transform.position)/5).ToString("#") + " Meters");
+	GameObject.Find("voimateksti").guiText.text = "Distance to car: " + (Vector3.Distance(GameObject.FindGameObjectWithTag("auto").transform.FindChild("Driver").transform.position, GameObject.FindGameObjectWithTag("auto").transform.position)/5).ToString("#") + " Meters";
 	
 	mytime += 1;
 	// After 81 physics steps the text stops updating and this object moves to 0.5, 0.5, 0.
@@ -45,7 +45,6 @@ public class resetoi : MonoBehaviour
 	void OnMouseDown() {
 	
 	
-	// Loads the scene at build index 3.
 	Application.LoadLevel(3);
 	}
 }

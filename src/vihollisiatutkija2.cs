@@ -163,8 +163,7 @@ public class vihollisiatutkija2 : MonoBehaviour
 		{
 			varmistus = 0;
 		}
-		// Guard for index 0: with no waypoint chosen it keeps moving straight ahead instead of
-		// throwing.
+		// Without a waypoint (e.g. a destroyed one) it keeps moving straight ahead instead of throwing.
 		if (kohde != null)
 		{
 			transform.LookAt(kohde.transform.position);

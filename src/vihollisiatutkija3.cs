@@ -142,8 +142,6 @@ public class vihollisiatutkija3 : MonoBehaviour
 		}
 		transform.LookAt(kohde.transform.position);
 		etaisyys1 = Vector3.Distance(kohde.transform.position, transform.position);
-		// At 0.7 per step, the under-20 arrival window is about 57 steps wide, so it cannot be
-		// stepped over.
 		transform.Translate(Vector3.forward * 0.7f);
 	}
 
